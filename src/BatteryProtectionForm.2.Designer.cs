@@ -1,6 +1,6 @@
 namespace BMS_Unified
 {
-    public partial class BatteryProtectionForm : System.Windows.Forms.Form
+    public partial class TORTAVIA : System.Windows.Forms.Form
     {
         private void InitializeComponentPart7()
         {

@@ -9,7 +9,7 @@ using System.Collections.Concurrent;
 
 namespace BMS_Unified
 {
-    public partial class BatteryProtectionForm:Form {
+    public partial class TORTAVIA:Form {
         /// <summary>
         /// Status, flag and interrupt checkboxes share columns x=110, 159, 205 per row.
         /// </summary>

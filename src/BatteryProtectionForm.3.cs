@@ -7,7 +7,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 namespace BMS_Unified
 {
-    public partial class BatteryProtectionForm : Form
+    public partial class TORTAVIA : Form
     {
         /// <summary>
         /// Series1 binds to the chart area and legend by their Name strings.

@@ -7,7 +7,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 namespace BMS_Unified
 {
-	public partial class BatteryProtectionForm : Form
+	public partial class TORTAVIA : Form
 	{
         /// <summary>
         /// Applies remaining layout, then resumes every container's layout and ends grid and chart
@@ -15,7 +15,7 @@ namespace BMS_Unified
         /// </summary>
         private void InitializeComponentPart9()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BatteryProtectionForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TORTAVIA));
             // 
             // cb_lv2status_chgoc
             // 

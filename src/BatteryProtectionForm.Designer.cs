@@ -1,6 +1,6 @@
 namespace BMS_Unified
 {
-    partial class BatteryProtectionForm
+    partial class TORTAVIA
     {
         private void InitializeComponentPart4()
         {

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 namespace BMS_Unified
 {
-    public partial class BatteryProtectionForm : Form
+    public partial class TORTAVIA : Form
     {
         //•••••••••••••••••••••••••••••••••••••••••••••••••••-软件初始化---###$$$###------------------
         private void InitializeComponentPart3()

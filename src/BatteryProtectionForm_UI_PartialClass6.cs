@@ -8,7 +8,7 @@ using System.Runtime.InteropServices.ComTypes;
 
 namespace BMS_Unified
 {
-    public partial class BatteryProtectionForm : Form
+    public partial class TORTAVIA : Form
     {
         #region 定义控件
         /// <summary>

@@ -15,7 +15,7 @@ namespace BMS_Unified
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // The message loop runs until the form passed here closes, and then the process ends.
-            Application.Run(new workCalib());
+            Application.Run(new TORTAVIA());
         }
     }
 }

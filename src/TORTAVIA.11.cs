@@ -12,46 +12,6 @@ namespace BMS_Unified
 {
     public partial class TORTAVIA : Form
     {
-        readonly BmsLogic bmsLogic = new BmsLogic();
-
-        #region 窗体停止运行清理
-        private BmsData bmsData;
-        private Capacity caplib;
-
-        private System.Timers.Timer timer_SettingOvertime;
-
-        private ToolStripStatusLabel toolStripStatusLabel_ModbusAddress;
-
-        private ToolStripStatusLabel toolStripStatusLabel_ReceiveBytes;
-
-        private ToolStripStatusLabel toolStripStatusLabel_LED1;
-
-        private ToolStripStatusLabel toolStripStatusLabel_LED2;
-
-        private ToolStripStatusLabel toolStripStatusLabel_LED3;
-
-        #endregion
-
-
-        #region 参数声明
-        public SafeSerialPort SerialComm;
-        private DataGridView dataGridView_AfePara;
-
-        Label label_AfeInfoReadTime;
-        Label label_AfeStatusReadTime;
-        Label label_AfeCfgReadTime;
-        DataGridView dataGridView_Capacity;
-        RichTextBox rtb_gaugeresult;   // FW 电量计学习计算结果
-        RichTextBox rtb_chgpara;        // FW 充电相关参数
-        RichTextBox rtb_dsgpara;        // FW 放电相关参数
-        RichTextBox rtb_ocvpara;        // FW OCV相关参数
-        RichTextBox rtb_basicpara;      // FW 基础参数
-        RichTextBox rtb_devpacksn;      // FW 方案板包SN
-        RichTextBox rtb_bmssn;          // FW BMS板SN
-        DataGridView gridSoftCal;       // FW 系数表-带一个存储按钮 
-
-        private object[] WriteValue = new object[52];
-        #endregion
         #region Utility Functions
         /// <summary>
         /// Each valid frame moves the three status LEDs one step. Counts with remainder 1 to 3

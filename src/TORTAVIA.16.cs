@@ -4,6 +4,7 @@ using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
+using System.Text;
 using BMS_Unified.Properties;
 
 namespace BMS_Unified

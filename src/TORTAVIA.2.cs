@@ -819,13 +819,13 @@ namespace BMS_Unified
                 Guid comPortClassGuid = new Guid("86E0D1E0-8089-11D0-9CE4-08003E301F73");
 
                 // 创建设备广播接口结构
-                DEV_BROADCAST_DEVICEINTERFACE devBroadcast = new DEV_BROADCAST_DEVICEINTERFACE();
+                DEV_BROADCAST_DEVINTERFACE devBroadcast = new DEV_BROADCAST_DEVINTERFACE();
                 // The size field must match the marshalled structure, not the managed one.
                 devBroadcast.dbcc_size = Marshal.SizeOf(devBroadcast);
                 devBroadcast.dbcc_devicetype = DBT_DEVTYP_DEVICEINTERFACE;
                 devBroadcast.dbcc_reserved = 0;
                 devBroadcast.dbcc_classguid = comPortClassGuid;
-                devBroadcast.dbcc_name = "";
+                devBroadcast.dbcc_name = '\0';
 
                 // 分配内存并复制结构
                 IntPtr devBroadcastPtr = Marshal.AllocHGlobal(Marshal.SizeOf(devBroadcast));

@@ -485,7 +485,7 @@ namespace BMS_Unified
 
                 if (!bmsData.IapIsUsingBle)
                 {
-                    serialPort_Open("", BaudRate, isManualConnect: false);
+                    serialPort_Open("", BaudRate, autoStartUpgrade: false);
                 }
                 else
                 {
@@ -768,7 +768,7 @@ namespace BMS_Unified
                     int appBaudRate = (bmsData.IapOriginalAppBaudRate > 0) ? bmsData.IapOriginalAppBaudRate : GetAppBaudRate();
                     show_add(string.Format("切换回APP波特率进行确认: {0}", appBaudRate));
                     IapTrace("BootStart.BeforeConfirmSwitchBaud", $"appBaudRate={appBaudRate}");
-                    serialPort_Open("", appBaudRate, isManualConnect: false);
+                    serialPort_Open("", appBaudRate, autoStartUpgrade: false);
                     IapTrace("BootStart.AfterConfirmSwitchBaud", $"currentBaud={SerialComm.BaudRate}, isOpen={SerialComm.IsOpen}");
                 }
 
