@@ -22,8 +22,11 @@ public class HLProgressBar : ProgressBar
 
         Graphics g = e.Graphics;
 
-        // Draw the Progress Bar outline
-        ProgressBarRenderer.DrawHorizontalBar(g, rec);
+        // Draw the Progress Bar outline (visual styles are not available everywhere, e.g. Mono)
+        if (ProgressBarRenderer.IsSupported)
+            ProgressBarRenderer.DrawHorizontalBar(g, rec);
+        else
+            g.DrawRectangle(SystemPens.ControlDark, rec.X, rec.Y, rec.Width - 1, rec.Height - 1);
 
         // Shrink the rectangle by 3 pixels and use DrawHorizontalChunks
         rec.Inflate(-3, -3);
@@ -35,7 +38,10 @@ public class HLProgressBar : ProgressBar
             // e.g. Value 30, Maximum 120, width 194 gives 48 pixels.
             Rectangle clip = new Rectangle(rec.X, rec.Y,
              (int)(((float)Value / Maximum) * rec.Width), rec.Height);
-            ProgressBarRenderer.DrawHorizontalChunks(g, clip);
+            if (ProgressBarRenderer.IsSupported)
+                ProgressBarRenderer.DrawHorizontalChunks(g, clip);
+            else
+                g.FillRectangle(SystemBrushes.Highlight, clip);
         }
 
         // Draw progress percent text

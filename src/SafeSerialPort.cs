@@ -17,6 +17,11 @@ namespace BMS_Unified
 
         public new event SerialDataReceivedEventHandler DataReceived;
 
+        /// <summary>
+        /// 接收事件由本类的后台线程触发，阈值只在这里保存（Mono 的 SerialPort 不支持设置它）。
+        /// </summary>
+        public new int ReceivedBytesThreshold { get; set; } = 1;
+
         public new void Open()
         {
             base.Open();
