@@ -66,7 +66,10 @@ namespace BMS_Unified.Tests
                 Dialogs.Add(f.Text);
                 TextBox box = f.Controls.OfType<TextBox>().FirstOrDefault();
                 if (box != null) box.Text = PromptAnswer;
-                f.DialogResult = DialogResult.OK;
+                // 像用户一样点“确定”/“是”；找不到这样的按钮时直接以确定关闭
+                Button accept = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult != DialogResult.Cancel && b.DialogResult != DialogResult.No);
+                if (accept != null) accept.PerformClick();
+                else f.DialogResult = DialogResult.OK;
             }
         }
 

@@ -49,5 +49,53 @@ namespace BMS_Unified.Tests
                 Assert.NotEqual("0", h.Get<ToolStripStatusLabel>("toolStripStatusLabel_ReceiveBytes").Text);
             }
         }
+
+        [Fact]
+        public void LogCheckBoxWritesPolledDataAsCsvLines()
+        {
+            using (var h = new FormHarness())
+            {
+                string logDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "bmslog-" + System.Guid.NewGuid().ToString("N"));
+                typeof(TORTAVIA).GetField("logDirectory", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(h.Form, logDir);
+                h.Get<CheckBox>("checkBox_Log").Checked = true;     // 目录对话框里确认该目录
+                h.Connect();
+                string file = System.IO.Path.Combine(logDir, System.DateTime.Now.ToString("yyyyMMdd") + ".csv");
+                Assert.True(h.WaitUntil(() => System.IO.File.Exists(file) && System.IO.File.ReadAllText(file).Contains(",52.83,-1.500,85.60"), 15000));
+                Assert.StartsWith("Time, VPACK", System.IO.File.ReadAllLines(file)[0]);
+                System.IO.Directory.Delete(logDir, true);
+            }
+        }
+
+        [Fact]
+        public void LoginShowsAdvancedTabsWrongPasswordDoesNotAndLogoutHides()
+        {
+            using (var h = new FormHarness(startDevice: false))
+            {
+                var tabs = h.Get<TabControl>("tabControl");
+                var menu = h.Get<ContextMenuStrip>("ledContextMenu");
+                h.PromptAnswer = "1234";
+                menu.Items["loginMenuItem"].PerformClick();
+                Assert.Equal(5, tabs.TabPages.Count);
+                Assert.Contains("提示", h.Dialogs);
+                h.PromptAnswer = "0831";
+                menu.Items["loginMenuItem"].PerformClick();
+                Assert.Equal(11, tabs.TabPages.Count);
+                h.Get<ContextMenuStrip>("ledContextMenu").Items["logoutMenuItem"].PerformClick();
+                Assert.Equal(5, tabs.TabPages.Count);
+            }
+        }
+
+        [Fact]
+        public void InvalidModbusAddressTurnsBoxRed()
+        {
+            using (var h = new FormHarness(startDevice: false))
+            {
+                var box = h.Get<TextBox>("textBox_mainmodbusaddr");
+                box.Text = "x1";
+                Assert.Equal(System.Drawing.Color.Red, box.BackColor);
+                box.Text = "16";
+                Assert.Equal(System.Drawing.Color.White, box.BackColor);
+            }
+        }
     }
 }
