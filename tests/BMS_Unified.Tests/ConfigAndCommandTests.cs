@@ -25,5 +25,37 @@ namespace BMS_Unified.Tests
                 Assert.Equal("120.0", cap.Text);
             }
         }
+
+        [Fact]
+        public void BoardCommandsToggleFetsZeroCurrentAndFactoryReset()
+        {
+            using (var h = new FormHarness())
+            {
+                h.Connect();
+                var tabs = h.Get<TabControl>("tabControl");
+                var chg = h.Get<CheckBox>("cb_sysstatus_chgmos");
+                var dsg = h.Get<CheckBox>("cb_sysstatus_dsgmos");
+                var crrt = h.Get<TextBox>("textBox_bmsCrrt");
+                Assert.True(h.WaitUntil(() => chg.Checked && dsg.Checked && crrt.Text == "-1.500A", 15000));
+                h.Get<Button>("button_cfet").PerformClick();
+                Assert.True(h.WaitUntil(() => !chg.Checked && dsg.Checked));
+                h.Get<Button>("button_dfet").PerformClick();
+                Assert.True(h.WaitUntil(() => !dsg.Checked));
+                // 命令按钮在配置页上；轮询只在 BmsInfo 页进行
+                h.Get<CheckBox>("checkBox_Polling").Checked = false;
+                h.Request(() => tabs.SelectedTab = h.Get<TabPage>("tabPage_BmsCfg"));    // 切到配置页会读一次配置
+                foreach (string b in new[] { "button_CurrentOffset", "button_reset", "button_powerdown" })
+                    h.Request(() => h.Get<Button>(b).PerformClick());
+                tabs.SelectedTab = h.Get<TabPage>("tabPage_BmsInfo");
+                h.Get<CheckBox>("checkBox_Polling").Checked = true;
+                Assert.True(h.WaitUntil(() => crrt.Text == "0.000A"));
+                h.Request(() => tabs.SelectedTab = h.Get<TabPage>("tabPage_BmsCfg"));
+                h.Request(() => h.Get<Button>("button_FactoryReset").PerformClick());
+                tabs.SelectedTab = h.Get<TabPage>("tabPage_BmsInfo");
+                Assert.True(h.WaitUntil(() => chg.Checked && dsg.Checked && crrt.Text == "-1.500A"));
+                Assert.Equal(6, h.Dialogs.FindAll(d => d == "成功").Count);
+                Assert.DoesNotContain("错误", h.Dialogs);
+            }
+        }
     }
 }
