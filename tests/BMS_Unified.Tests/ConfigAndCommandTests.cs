@@ -57,5 +57,38 @@ namespace BMS_Unified.Tests
                 Assert.DoesNotContain("错误", h.Dialogs);
             }
         }
+
+        [Fact]
+        public void DeviceParametersSerialNumbersAndHexBlocksWriteAndReadBack()
+        {
+            using (var h = new FormHarness())
+            {
+                h.Connect();
+                h.Get<CheckBox>("checkBox_Polling").Checked = false;
+                h.Request(() => h.Get<TabControl>("tabControl").SelectedTab = h.Get<TabPage>("tabPage_devpara"));
+                var bmssn = h.Get<RichTextBox>("rtb_bmssn");
+                var packsn = h.Get<RichTextBox>("rtb_devpacksn");
+                var basic = h.Get<RichTextBox>("rtb_basicpara");
+                h.Request(() => h.Get<Button>("bt_devbmssnread").PerformClick());
+                Assert.StartsWith("BMS-SN-0001", bmssn.Text);
+                bmssn.Text = "BMS-SN-0042";              // 奇数个字符：拒绝，不发送
+                h.Request(() => h.Get<Button>("bt_devbmssnwrite").PerformClick());
+                Assert.Equal(new[] { "错误" }, h.Dialogs);
+                bmssn.Text = "BMS-SN-00042";
+                packsn.Text = "PK-77";
+                h.Request(() => h.Get<Button>("bt_devbmssnwrite").PerformClick());
+                h.Request(() => h.Get<Button>("bt_devpacksnwrite").PerformClick());
+                basic.Text = "12 34 AB CD";
+                h.Request(() => h.Get<Button>("bt_devbasicwrite").PerformClick());
+                bmssn.Text = packsn.Text = basic.Text = "";
+                h.Request(() => h.Get<Button>("bt_devbmssnread").PerformClick());
+                h.Request(() => h.Get<Button>("bt_packsnread").PerformClick());
+                h.Request(() => h.Get<Button>("bt_devbasicread").PerformClick());
+                Assert.StartsWith("BMS-SN-00042", bmssn.Text);
+                Assert.StartsWith("PACK-SN-0001", packsn.Text);    // 奇数长度的包号同样被拒绝
+                Assert.StartsWith("12 34 AB CD 00 00", basic.Text);
+                Assert.Equal(new[] { "错误", "成功", "错误", "成功" }, h.Dialogs);
+            }
+        }
     }
 }
