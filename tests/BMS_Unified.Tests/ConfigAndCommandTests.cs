@@ -23,6 +23,19 @@ namespace BMS_Unified.Tests
                 cap.Text = "";
                 h.Request(() => h.Get<Button>("button_bmscfgread").PerformClick());
                 Assert.Equal("120.0", cap.Text);
+                // 导出到文件，改动后再导入：恢复导出时的值
+                h.PromptAnswer = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid().ToString("N") + ".bmsdata");
+                h.Request(() => h.Get<Button>("button_bmscfg_export").PerformClick());
+                Assert.True(System.IO.File.Exists(h.PromptAnswer));
+                cap.Text = "1.0";
+                var beep = h.Get<CheckBox>("checkBox_alarm_beep");
+                bool exported = beep.Checked;
+                beep.Checked = !exported;
+                h.Request(() => h.Get<Button>("button_bmscfg_import").PerformClick());
+                Assert.Equal("120.0", cap.Text);
+                Assert.Equal(exported, beep.Checked);
+                Assert.DoesNotContain("错误", h.Dialogs);
+                System.IO.File.Delete(h.PromptAnswer);
             }
         }
 

@@ -21,7 +21,7 @@ namespace BMS_Unified.Tests
         public readonly TORTAVIA Form;
         public readonly string Link;
         public readonly List<string> Dialogs = new List<string>();
-        /// <summary>下一次输入框（Prompt）要填的文字。</summary>
+        /// <summary>下一次输入框（Prompt）或文件对话框要填的文字。</summary>
         public string PromptAnswer = "";
         private readonly Process device;
         private readonly System.Windows.Forms.Timer closer;
@@ -64,7 +64,9 @@ namespace BMS_Unified.Tests
             {
                 if (f == Form || !f.Visible) continue;
                 Dialogs.Add(f.Text);
-                TextBox box = f.Controls.OfType<TextBox>().FirstOrDefault();
+                // 输入框（Prompt）的文本框，或文件对话框的文件名框
+                Control box = (Control)f.Controls.OfType<TextBox>().FirstOrDefault()
+                    ?? f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
                 if (box != null) box.Text = PromptAnswer;
                 // 像用户一样点“确定”/“是”；找不到这样的按钮时直接以确定关闭
                 Button accept = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult != DialogResult.Cancel && b.DialogResult != DialogResult.No);
