@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -101,6 +102,54 @@ namespace BMS_Unified.Tests
                 Assert.StartsWith("PACK-SN-0001", packsn.Text);    // 奇数长度的包号同样被拒绝
                 Assert.StartsWith("12 34 AB CD 00 00", basic.Text);
                 Assert.Equal(new[] { "错误", "成功", "错误", "成功" }, h.Dialogs);
+            }
+        }
+
+        [Fact]
+        public void SoftCalibrationDownloadReadBackDifferenceAndFileRoundTrip()
+        {
+            using (var h = new FormHarness())
+            {
+                h.Connect();
+                Assert.True(h.WaitUntil(() => h.Get<TextBox>("textBox_vpack").Text == "52.83V", 15000));    // 电芯数来自实时数据
+                h.Get<CheckBox>("checkBox_Polling").Checked = false;
+                h.PromptAnswer = "0831";
+                h.Get<ContextMenuStrip>("ledContextMenu").Items["loginMenuItem"].PerformClick();
+                h.Request(() => h.Get<TabControl>("tabControl").SelectedTab = h.Get<TabPage>("tabPage_SoftCal"));   // 切页即读校准表
+                var grid = h.Get<DataGridView>("gridSoftCal");
+                Assert.Equal("0", grid.Rows[1].Cells[1].Value);
+                h.Get<TextBox>("textBox_calValue1").Text = "3300";
+                h.Get<TextBox>("textBox_calValue2").Text = "3310";
+                h.Get<Button>("button_setCalValue").PerformClick();
+                Assert.Equal("52.80", grid.Rows[0].Cells[1].Value);
+                grid.Rows[2].Cells[2].Value = "3302.5";
+                // 表格检查：非数值的单元格被拒绝，不下载
+                grid.Rows[3].Cells[5].Value = "x";
+                h.Request(() => h.Get<Button>("button_calDownload").PerformClick());
+                Assert.Equal("发现错误", h.Dialogs.Last());
+                grid.Rows[3].Cells[5].Value = "0.0";
+                h.Request(() => h.Get<Button>("button_calDownload").PerformClick());
+                Assert.Equal("成功", h.Dialogs.Last());
+                grid.Rows[1].Cells[1].Value = grid.Rows[2].Cells[2].Value = "";
+                h.Request(() => h.Get<Button>("button_ReadCal").PerformClick());
+                Assert.Equal("52.8", grid.Rows[0].Cells[1].Value);
+                Assert.Equal("3300", grid.Rows[1].Cells[1].Value);
+                Assert.Equal("3302.5", grid.Rows[2].Cells[2].Value);
+                Assert.Equal("-2.5", grid.Rows[2].Cells[3].Value);
+                Assert.Equal("3310", grid.Rows[17].Cells[4].Value);
+                // 差值读取：切页后的第一次实时数据被跳过
+                h.Request(() => h.Get<Button>("button_softCalDiff").PerformClick());
+                h.Request(() => h.Get<Button>("button_softCalDiff").PerformClick());
+                Assert.Equal("3301.2", grid.Rows[1].Cells[2].Value);
+                Assert.Equal("1.2", grid.Rows[1].Cells[3].Value);
+                Assert.Equal("52.83", grid.Rows[0].Cells[2].Value);
+                // 保存为文件，再从文件导入
+                h.PromptAnswer = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid().ToString("N") + ".CSV");
+                h.Request(() => h.Get<Button>("button_calexportfile").PerformClick());
+                grid.Rows[5].Cells[1].Value = "1.0";
+                h.Request(() => h.Get<Button>("button_calinportfile").PerformClick());
+                Assert.Equal("3300", grid.Rows[5].Cells[1].Value);
+                System.IO.File.Delete(h.PromptAnswer);
             }
         }
     }
