@@ -81,12 +81,24 @@ class Board:
         self.image = bytearray()
 
     def seed_afe(self):
-        afe = [0] * 117
-        afe[0] = sum(self.cells) // 100       # 总压 0.01V
-        afe[1] = 1                            # 硬件版本
-        afe[2] = 2                            # 软件版本
-        for i, v in enumerate(self.cells):
-            afe[18 + i] = v // 10             # 电芯 mV
+        """AFE 数据块 0x0000：布局见 TORTAVIA.10.cs PollingInfoToUI。"""
+        cur = self.current & 0xFFFFFFFF
+        lo, hi = min(self.cells), max(self.cells)
+        afe = [0] * 118
+        afe[0] = sum(self.cells) // 100                          # 总压 0.01V
+        afe[1:5] = [cur >> 16, cur & 0xFFFF] * 2                 # 电流 1、电流 2 (mA)
+        afe[5] = 251                                             # 芯片温度 0.1℃
+        afe[12:21] = [lo, self.cells.index(lo), hi, self.cells.index(hi), hi - lo,
+                      max(self.temps), self.temps.index(max(self.temps)),
+                      min(self.temps), self.temps.index(min(self.temps))]
+        afe[23:25] = [1, 2]                                      # 硬件、软件版本
+        afe[25:33] = ascii_regs('AFE-0001', 8)                   # 产品 ID
+        afe[33], afe[36], afe[39], afe[41] = 0x0001, 0x0001, 0x0001, 0x0001   # 标志 1–4
+        afe[43] = 0x0003                                         # 充放电 MOS
+        afe[46] = 1                                              # ADC2 使能
+        afe[53] = len(self.cells) - 2                            # 串数编码 = 串数 - 2
+        afe[98:98 + len(self.cells)] = self.cells                # 电芯 0.1mV
+        afe[115:118] = self.temps[:3]                            # 温度 0.1℃
         self.put(REG_AFE, afe)
 
     def put(self, start, values):
@@ -114,6 +126,16 @@ class Board:
         return [self.regs.get(start + i, 0) for i in range(count)]
 
     def write(self, start, values):
+        if start < REG_AFE_PARA:
+            # AFE 设置：写在 W 的值在 AFE 块的 W+1 读回（ADC2 使能、零点 49、50 → 46、47）；
+            # 32/35/38/40 写 0xFFFF 清除其后的标志字；电流 2 校准（97 起）只应答
+            for addr, v in enumerate(values, start):
+                if addr in (32, 35, 38, 40):
+                    if v == 0xFFFF:
+                        self.regs[addr + 1] = 0
+                elif 43 <= addr <= 96:
+                    self.regs[{49: 46, 50: 47}.get(addr, addr + 1)] = v
+            return
         if start == REG_CAL:
             # 表按 [读数, 校准值] 成对写入，按 [校准值, 读数] 读回
             for i in range(0, len(values) - 1, 2):
@@ -129,8 +151,6 @@ class Board:
                 self.sys_status = (self.sys_status & ~1) | (1 if v else 0)
             elif addr == REG_CMD + 7:
                 self.sys_status = (self.sys_status & ~2) | (2 if v else 0)
-            elif addr in (32, 35, 38, 40) and v == 0xFFFF:
-                self.regs[addr] = 0                   # 标志清除
 
     # ---------------- 帧处理 ----------------
     def handle(self, frame):
