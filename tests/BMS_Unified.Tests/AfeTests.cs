@@ -59,5 +59,28 @@ namespace BMS_Unified.Tests
                 Assert.Equal("52.830V", h.Get<TextBox>("textBox_StackV").Text);
             }
         }
+
+        [Fact]
+        public void AfeParameterTableReadsWritesAndMarksDifferences()
+        {
+            using (var h = new FormHarness())
+            {
+                var tabs = LoginAndConnect(h);
+                h.Get<CheckBox>("checkBox_Polling").Checked = false;
+                h.Request(() => tabs.SelectedTab = h.Get<TabPage>("tabPage_AFE"));     // 切页即读 46 个参数
+                var grid = h.Get<DataGridView>("dataGridView_AfePara");
+                Assert.Equal(46, grid.Rows.Count);
+                Assert.Equal("0x0805", grid.Rows[5].Cells[0].Value);
+                Assert.Equal("105", grid.Rows[5].Cells[2].Value);
+                grid.Rows[5].Cells[3].Value = "222";
+                Assert.Equal(System.Drawing.Color.Yellow, grid.Rows[5].Cells[3].Style.BackColor);
+                h.Request(() => h.Get<Button>("button_afe_write").PerformClick());
+                Assert.Equal("成功", h.Dialogs.Last());
+                h.Request(() => h.Get<Button>("button_afe_read").PerformClick());
+                Assert.Equal("222", grid.Rows[5].Cells[2].Value);
+                Assert.NotEqual(System.Drawing.Color.Yellow, grid.Rows[5].Cells[3].Style.BackColor);
+                Assert.Equal("106", grid.Rows[6].Cells[2].Value);
+            }
+        }
     }
 }
