@@ -82,5 +82,64 @@ namespace BMS_Unified.Tests
                 Assert.Equal("106", grid.Rows[6].Cells[2].Value);
             }
         }
+
+        [Fact]
+        public void ChipRegistersAndOtpReadWriteCopyCompareAndFileRoundTrip()
+        {
+            using (var h = new FormHarness())
+            {
+                var tabs = LoginAndConnect(h);
+                h.Get<CheckBox>("checkBox_Polling").Checked = false;
+                h.Request(() => tabs.SelectedTab = h.Get<TabPage>("tabPage_AfeRegCtrl"));
+                var reg = h.Get<DataGridView>("regGrid");
+                var otp = h.Get<DataGridView>("otpGrid");
+                h.Request(() => h.Get<Button>("btnReadAllReg").PerformClick());
+                Assert.Equal("0333", reg.Rows[3].Cells[2].Value);
+                // 未选行：拒绝
+                reg.ClearSelection();
+                h.Request(() => h.Get<Button>("btnWrite").PerformClick());
+                Assert.Equal("失败", h.Dialogs.Last());
+                // 写选中的两行，清空后只读这两行
+                reg.Rows[4].Cells[2].Value = "ABCD";
+                reg.Rows[5].Cells[2].Value = "12";
+                reg.Rows[4].Selected = reg.Rows[5].Selected = true;
+                h.Request(() => h.Get<Button>("btnWrite").PerformClick());
+                Assert.Equal("成功", h.Dialogs.Last());
+                reg.Rows[4].Cells[2].Value = reg.Rows[5].Cells[2].Value = "";
+                reg.Rows[6].Cells[2].Value = "FFFF";
+                h.Request(() => h.Get<Button>("btnReadSelect").PerformClick());
+                Assert.Equal(new object[] { "ABCD", "0012", "FFFF" }, new[] { reg.Rows[4].Cells[2].Value, reg.Rows[5].Cells[2].Value, reg.Rows[6].Cells[2].Value });
+                h.Get<Button>("btnRegCopy").PerformClick();
+                Assert.StartsWith("0xABCD, // 0x" + reg.Rows[4].Cells[0].Value, Clipboard.GetText());
+
+                // OTP：读、从寄存器复制、比较（不同则选中该行）、烧写、读回再比较
+                h.Request(() => h.Get<Button>("btn_otpRead").PerformClick());
+                Assert.Equal("0100", otp.Rows[0].Cells[3].Value);
+                h.Get<Button>("btn_otpCopyLeft").PerformClick();
+                Assert.Equal("ABCD", otp.Rows[2].Cells[2].Value);
+                otp.ClearSelection();
+                h.Get<Button>("btn_otpCmp").PerformClick();
+                Assert.True(otp.Rows[0].Selected);
+                h.Request(() => h.Get<Button>("btn_otpWrite").PerformClick());     // 确认烧写
+                Assert.Equal("成功", h.Dialogs.Last());
+                h.Request(() => h.Get<Button>("btn_otpRead").PerformClick());
+                Assert.Equal("ABCD", otp.Rows[2].Cells[3].Value);
+                otp.ClearSelection();
+                h.Get<Button>("btn_otpCmp").PerformClick();
+                Assert.Empty(otp.SelectedRows);
+
+                // 导出到文件再导入；标题栏不符的文件不改表格
+                h.PromptAnswer = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid().ToString("N") + ".CSV");
+                h.Get<Button>("btn_otpFileOutput").PerformClick();
+                otp.Rows[2].Cells[2].Value = "0";
+                h.Get<Button>("btn_otpFileInput").PerformClick();
+                Assert.Equal("ABCD", otp.Rows[2].Cells[2].Value);
+                System.IO.File.WriteAllText(h.PromptAnswer, "addr,name,value,remark\n25,OVCFG,1111,\n");
+                h.Get<Button>("btn_otpFileInput").PerformClick();
+                Assert.Equal("ABCD", otp.Rows[2].Cells[2].Value);
+                Assert.NotEqual("1111", otp.Rows[0].Cells[2].Value);
+                System.IO.File.Delete(h.PromptAnswer);
+            }
+        }
     }
 }
