@@ -691,6 +691,12 @@ namespace BMS_Unified
 
         private void show_add(string str)
         {
+            // 升级在工作线程上运行：列表框只在界面线程上更新
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new Action<string>(show_add), str);
+                return;
+            }
             // 未登录时只显示关键信息
                 if (!iap_isLoggedIn)
             {

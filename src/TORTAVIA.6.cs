@@ -950,6 +950,12 @@ namespace BMS_Unified
         /// </summary>
         private void fun_reset()
         {
+            // 升级线程结束时调用：控件和串口在界面线程上复位
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Action(fun_reset));
+                return;
+            }
             // 如果在升级过程中调用fun_reset，说明升级失败了
             if (bmsData.IapIsUpgrading)
             {

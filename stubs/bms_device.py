@@ -54,6 +54,8 @@ class Board:
     def __init__(self, marking, version):
         self.marking = marking
         self.version = version
+        self.boot = False               # 升级：在 APP 还是 bootloader
+        self.image = bytearray()        # 写入的应用镜像
         self.seed()
 
     # ---------------- 寄存器状态 ----------------
@@ -76,9 +78,6 @@ class Board:
         for i in range(11):
             self.regs[REG_OTP + i] = 0x0100 + i
         self.seed_afe()
-        # IAP：应用区镜像与状态
-        self.boot = False
-        self.image = bytearray()
 
     def seed_afe(self):
         """AFE 数据块 0x0000：布局见 TORTAVIA.10.cs PollingInfoToUI。"""
@@ -166,7 +165,46 @@ class Board:
             values = [(frame[7 + 2 * i] << 8) | frame[8 + 2 * i] for i in range(count)]
             self.write(start, values)
             return with_crc(frame[:6])
+        if func == 0x15:
+            return self.boot_command(frame)
         return None
+
+    # ---------------- 升级（功能码 0x15）----------------
+    def boot_command(self, frame):
+        """应答 A 15 CMD|0xC0 LEN ... crcLo crcHi，LEN 为整帧长度。"""
+        cmd, body = frame[2], frame[4:-2]
+        if cmd == 0x20:                                   # "BOOT"：跳到 bootloader
+            self.boot = True
+            data = body
+        elif cmd == 0x27:                                 # "CHECK"：当前在 APP 还是 BOOT
+            data = b'BOOT' if self.boot else b'APP\0'
+        elif not self.boot:
+            return None                                   # 以下命令只有 bootloader 应答
+        elif cmd == 0x21:                                 # "REVE"：方案代码 + 版本（高字节在前）
+            data = self.marking.encode('ascii')[:4].ljust(4, b'\0') + bytes([self.version >> 8 & 0xFF, self.version & 0xFF])
+        elif cmd == 0x22:                                 # 擦除：按大小清空镜像
+            self.image = bytearray(b'\xff' * int.from_bytes(body[0:4], 'big'))
+            data = b'OK'
+        elif cmd in (0x23, 0x24):                         # 写入 / 校验 128 字节块
+            off, block = int.from_bytes(body[0:4], 'big'), body[5:5 + body[4]]
+            end = min(off + len(block), len(self.image))
+            if cmd == 0x23:
+                self.image[off:end] = block[:end - off]
+                ok = True
+            else:
+                ok = self.image[off:end] == block[:end - off]
+            data = body[0:4] + (b'OK' if ok else b'ER')
+        elif cmd == 0x25:                                 # 校验和：大小 + CRC16（高字节在前）
+            size, crc = int.from_bytes(body[0:4], 'big'), int.from_bytes(body[4:6], 'big')
+            ok = size == len(self.image) and crc16(self.image) == crc
+            data = b'OK' if ok else b'ER'
+        elif cmd == 0x26:                                 # "CE"：清标志并跳回 APP
+            self.boot = False
+            data = b'OK'
+        else:
+            return None
+        head = bytes([frame[0], 0x15, cmd | 0xC0, 4 + len(data) + 2])
+        return with_crc(head + bytes(data))
 
 
 def frame_length(buf):
