@@ -245,6 +245,8 @@ namespace BMS_Unified
                 hiddenTabPages.Add(tabPage);
             }
 
+            // 先选中保留的首页，移除的页不能是选中页或持有焦点（否则 Mono 的 TabControl 按旧索引取页而抛异常）
+            tabControl.SelectedIndex = 0;
             // 移除隐藏的标签页（保留默认标签页和IAP页面）
             for (int i = totalTabs - 1; i >= defaultTabCount; i--)
             {

@@ -80,7 +80,12 @@ namespace BMS_Unified.Tests
                 h.PromptAnswer = "0831";
                 menu.Items["loginMenuItem"].PerformClick();
                 Assert.Equal(11, tabs.TabPages.Count);
+                // 焦点在高级页的控件上时登出
+                tabs.SelectedTab = h.Get<TabPage>("tabPage_AfeRegCtrl");
+                h.Pump(200);
+                Assert.True(h.Get<DataGridView>("regGrid").Focus());
                 h.Get<ContextMenuStrip>("ledContextMenu").Items["logoutMenuItem"].PerformClick();
+                h.Pump(300);
                 Assert.Equal(5, tabs.TabPages.Count);
             }
         }
