@@ -84,7 +84,7 @@ namespace BMS_Unified.Tests
                 tabs.SelectedTab = h.Get<TabPage>("tabPage_AfeRegCtrl");
                 h.Pump(200);
                 Assert.True(h.Get<DataGridView>("regGrid").Focus());
-                h.Get<ContextMenuStrip>("ledContextMenu").Items["logoutMenuItem"].PerformClick();
+                menu.Items["logoutMenuItem"].PerformClick();
                 h.Pump(300);
                 Assert.Equal(5, tabs.TabPages.Count);
             }
