@@ -45,7 +45,7 @@ namespace BMS_Unified
 
         public byte CellsCount = 0;
         public byte TempsCount = 0;
-        public ushort[] CellVoltage = new ushort[32];
+        public ushort[] CellVoltage = new ushort[34];
         public double Rsense = 1.0;                        // 采样电阻 mΩ
         public float Crrt2CalGain = 1.0f;
         public short Crrt2CalOffset = 0;

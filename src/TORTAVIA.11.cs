@@ -244,19 +244,27 @@ namespace BMS_Unified
             byte[] sendbuf = new byte[bmsData.Gus_InquireRegCounts * 2];
 
             ushort[] data = new ushort[bmsData.Gus_InquireRegCounts];
-            for (int i = 0; i < bmsData.Gus_InquireRegCounts; i++)
+            try
             {
-                // Values with a minus sign are parsed as Int16 and sent as their two's-complement
-                // bit pattern, so -10 is sent as 0xFFF6. Convert throws on text that is not a
-                // number or is out of range.
-                if (dataGridView_AfePara.Rows[i].Cells[3].Value.ToString().Contains("-"))
+                for (int i = 0; i < bmsData.Gus_InquireRegCounts; i++)
                 {
-                    data[i] = (ushort)Convert.ToInt16(dataGridView_AfePara.Rows[i].Cells[3].Value.ToString());
+                    // Values with a minus sign are parsed as Int16 and sent as their two's-complement
+                    // bit pattern, so -10 is sent as 0xFFF6. Text that is not a number or is out of
+                    // range, an empty cell or a table not yet read is refused and nothing is sent.
+                    if (dataGridView_AfePara.Rows[i].Cells[3].Value.ToString().Contains("-"))
+                    {
+                        data[i] = (ushort)Convert.ToInt16(dataGridView_AfePara.Rows[i].Cells[3].Value.ToString());
+                    }
+                    else
+                    {
+                        data[i] = Convert.ToUInt16(dataGridView_AfePara.Rows[i].Cells[3].Value.ToString());
+                    }
                 }
-                else
-                {
-                    data[i] = Convert.ToUInt16(dataGridView_AfePara.Rows[i].Cells[3].Value.ToString());
-                }
+            }
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is NullReferenceException || ex is ArgumentOutOfRangeException)
+            {
+                MessageBox.Show("请检查数值", "发现错误");
+                return;
             }
             ushort j = 0;
 

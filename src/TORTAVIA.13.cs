@@ -498,7 +498,7 @@ namespace BMS_Unified
         /// </summary>
         private void btn_otpFileOutput_Click(object sender, EventArgs e)
         {
-            string fileName = DateTime.Now.ToString("u");
+            string fileName = DateTime.UtcNow.ToString("u");
             fileName = fileName.Replace(":", "");
             fileName = "NORDEVEX_CONFIG_" + fileName + ".CSV";
 

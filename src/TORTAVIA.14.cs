@@ -62,7 +62,7 @@ namespace BMS_Unified
             }
             // Capacity is sent in tenths, and the cast truncates: 100.27 becomes 1002, which is
             // echoed as "100.2".
-            modbus_addr = (UInt16)(val * 10);
+            modbus_addr = (UInt16)Math.Round(val * 10, 6);
             textBox_designcap.Text = ((float)modbus_addr / 10.0).ToString("F1");
             pBytes[index++] = (byte)(modbus_addr >> 8);
             pBytes[index++] = (byte)(modbus_addr);
@@ -142,8 +142,9 @@ namespace BMS_Unified
                 return;
             }
             // Pack voltage is sent in hundredths: 54.25 becomes 5425, which is echoed as 54.25.
-            // Digits past the second decimal are cut off, not rounded.
-            modbus_addr = (UInt16)(val * 100);
+            // Digits past the second decimal are cut off, not rounded; the product is first rounded
+            // to 6 places so that binary noise (40.8 * 100 = 4079.99...) does not cut off one more.
+            modbus_addr = (UInt16)Math.Round(val * 100, 6);
             textBox_packov.Text = ((float)modbus_addr / 100f).ToString();
             pBytes[index++] = (byte)(modbus_addr >> 8);
             pBytes[index++] = (byte)(modbus_addr);
@@ -175,7 +176,7 @@ namespace BMS_Unified
                 return;
             }
             // The release voltage uses the same hundredths scale as the threshold above it.
-            modbus_addr = (UInt16)(val * 100);
+            modbus_addr = (UInt16)Math.Round(val * 100, 6);
             textBox_packovrelease.Text = ((float)modbus_addr / 100f).ToString();
             pBytes[index++] = (byte)(modbus_addr >> 8);
             pBytes[index++] = (byte)(modbus_addr);
@@ -195,7 +196,7 @@ namespace BMS_Unified
                 return;
             }
             // Same hundredths scale as the pack overvoltage threshold.
-            modbus_addr = (UInt16)(val * 100);
+            modbus_addr = (UInt16)Math.Round(val * 100, 6);
             textBox_packuv.Text = ((float)modbus_addr / 100f).ToString();
             pBytes[index++] = (byte)(modbus_addr >> 8);
             pBytes[index++] = (byte)(modbus_addr);
@@ -224,7 +225,7 @@ namespace BMS_Unified
                 MessageBox.Show("请检查数值", "发现错误");
                 return;
             }
-            modbus_addr = (UInt16)(val * 100);
+            modbus_addr = (UInt16)Math.Round(val * 100, 6);
             textBox_packuvrelease.Text = ((float)modbus_addr / 100f).ToString();
             pBytes[index++] = (byte)(modbus_addr >> 8);
             pBytes[index++] = (byte)(modbus_addr);
@@ -441,7 +442,7 @@ namespace BMS_Unified
                 return;
             }
             // Current is sent in tenths: 12.34 becomes 123, which is echoed as 12.3.
-            modbus_addr = (UInt16)(val * 10);
+            modbus_addr = (UInt16)Math.Round(val * 10, 6);
             textBox_chgoc.Text = ((float)modbus_addr * 0.1f).ToString();
             pBytes[index++] = (byte)(modbus_addr >> 8);
             pBytes[index++] = (byte)(modbus_addr);
@@ -492,7 +493,7 @@ namespace BMS_Unified
                 return;
             }
             // Tenths, like the charge overcurrent threshold: 50.05 becomes 500.
-            modbus_addr = (UInt16)(val * 10);
+            modbus_addr = (UInt16)Math.Round(val * 10, 6);
             textBox_dsgoc1.Text = ((float)modbus_addr * 0.1f).ToString();
             pBytes[index++] = (byte)(modbus_addr >> 8);
             pBytes[index++] = (byte)(modbus_addr);
@@ -543,7 +544,7 @@ namespace BMS_Unified
                 return;
             }
             // Tenths, like the first discharge overcurrent stage.
-            modbus_addr = (UInt16)(val * 10);
+            modbus_addr = (UInt16)Math.Round(val * 10, 6);
             textBox_dsgoc2.Text = ((float)modbus_addr * 0.1f).ToString();
             pBytes[index++] = (byte)(modbus_addr >> 8);
             pBytes[index++] = (byte)(modbus_addr);

@@ -152,7 +152,7 @@ namespace BMS_Unified
             bool bRet = double.TryParse(item, out double result);
             if (bRet == true)
             {
-                val = (ushort)(result * 100);
+                val = (ushort)Math.Round(result * 100, 6);
                 TxdBuff[TxdCnts++] = (byte)(val >> 8);
                 TxdBuff[TxdCnts++] = (byte)(val >> 0);
             }
@@ -161,7 +161,7 @@ namespace BMS_Unified
             bRet = double.TryParse(item, out result);
             if (bRet == true)
             {
-                val = (ushort)(result * 100);
+                val = (ushort)Math.Round(result * 100, 6);
                 TxdBuff[TxdCnts++] = (byte)(val >> 8);
                 TxdBuff[TxdCnts++] = (byte)(val >> 0);
             }
@@ -169,7 +169,7 @@ namespace BMS_Unified
             bRet = double.TryParse(item, out result);
             if (bRet == true)
             {
-                val = (ushort)(result * 100);
+                val = (ushort)Math.Round(result * 100, 6);
                 TxdBuff[TxdCnts++] = (byte)(val >> 8);
                 TxdBuff[TxdCnts++] = (byte)(val >> 0);
             }
@@ -177,7 +177,7 @@ namespace BMS_Unified
             bRet = double.TryParse(item, out result);
             if (bRet == true)
             {
-                val = (ushort)(result * 100);
+                val = (ushort)Math.Round(result * 100, 6);
                 TxdBuff[TxdCnts++] = (byte)(val >> 8);
                 TxdBuff[TxdCnts++] = (byte)(val >> 0);
             }
@@ -187,7 +187,7 @@ namespace BMS_Unified
                 bRet = double.TryParse(item, out result);
                 if (bRet == true)
                 {
-                    val = (ushort)(result * 10);
+                    val = (ushort)Math.Round(result * 10, 6);
                     TxdBuff[TxdCnts++] = (byte)(val >> 8);
                     TxdBuff[TxdCnts++] = (byte)(val >> 0);
 
@@ -196,7 +196,7 @@ namespace BMS_Unified
                 bRet = double.TryParse(item, out result);
                 if (bRet == true)
                 {
-                    val = (ushort)(result * 10);
+                    val = (ushort)Math.Round(result * 10, 6);
                     TxdBuff[TxdCnts++] = (byte)(val >> 8);
                     TxdBuff[TxdCnts++] = (byte)(val >> 0);
 
@@ -205,7 +205,7 @@ namespace BMS_Unified
                 bRet = double.TryParse(item, out result);
                 if (bRet == true)
                 {
-                    val = (ushort)(result * 10);
+                    val = (ushort)Math.Round(result * 10, 6);
                     TxdBuff[TxdCnts++] = (byte)(val >> 8);
                     TxdBuff[TxdCnts++] = (byte)(val >> 0);
 
@@ -214,7 +214,7 @@ namespace BMS_Unified
                 bRet = double.TryParse(item, out result);
                 if (bRet == true)
                 {
-                    val = (ushort)(result * 10);
+                    val = (ushort)Math.Round(result * 10, 6);
                     TxdBuff[TxdCnts++] = (byte)(val >> 8);
                     TxdBuff[TxdCnts++] = (byte)(val >> 0);
 
@@ -439,9 +439,9 @@ namespace BMS_Unified
             try
             {
                 str = new string(str.Where(c => "0123456789ABCDEFabcdef".Contains(c)).ToArray());
-                if (str.Length % 2 != 0 || str.Length == 0)
+                if (str.Length % 4 != 0 || str.Length == 0)
                 {
-                    MessageBox.Show("有效字符必须为非零偶数个!");
+                    MessageBox.Show("有效字符个数必须为4的非零倍数（每个寄存器4个）!");
                     return;
                 }
                 int byteLength = str.Length / 2;
@@ -478,9 +478,9 @@ namespace BMS_Unified
             try
             {
                 str = new string(str.Where(c => "0123456789ABCDEFabcdef".Contains(c)).ToArray());
-                if (str.Length % 2 != 0 || str.Length == 0)
+                if (str.Length % 4 != 0 || str.Length == 0)
                 {
-                    MessageBox.Show("有效字符必须为非零偶数个!");
+                    MessageBox.Show("有效字符个数必须为4的非零倍数（每个寄存器4个）!");
                     return;
                 }
                 int byteLength = str.Length / 2;
@@ -518,9 +518,9 @@ namespace BMS_Unified
             try
             {
                 str = new string(str.Where(c => "0123456789ABCDEFabcdef".Contains(c)).ToArray());
-                if (str.Length % 2 != 0 || str.Length == 0)
+                if (str.Length % 4 != 0 || str.Length == 0)
                 {
-                    MessageBox.Show("有效字符必须为非零偶数个!");
+                    MessageBox.Show("有效字符个数必须为4的非零倍数（每个寄存器4个）!");
                     return;
                 }
                 int byteLength = str.Length / 2;
@@ -557,9 +557,9 @@ namespace BMS_Unified
             try
             {
                 str = new string(str.Where(c => "0123456789ABCDEFabcdef".Contains(c)).ToArray());
-                if (str.Length % 2 != 0 || str.Length == 0)
+                if (str.Length % 4 != 0 || str.Length == 0)
                 {
-                    MessageBox.Show("有效字符必须为非零偶数个!");
+                    MessageBox.Show("有效字符个数必须为4的非零倍数（每个寄存器4个）!");
                     return;
                 }
                 int byteLength = str.Length / 2;
@@ -596,9 +596,9 @@ namespace BMS_Unified
             try
             {
                 str = new string(str.Where(c => "0123456789ABCDEFabcdef".Contains(c)).ToArray());
-                if (str.Length % 2 != 0 || str.Length == 0)
+                if (str.Length % 4 != 0 || str.Length == 0)
                 {
-                    MessageBox.Show("有效字符必须为非零偶数个!");
+                    MessageBox.Show("有效字符个数必须为4的非零倍数（每个寄存器4个）!");
                     return;
                 }
                 int byteLength = str.Length / 2;
@@ -885,8 +885,15 @@ namespace BMS_Unified
 
         private void label_pack_vov_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            textBox_packov.Text = (Convert.ToDouble(textBox_chgovp.Text) * Convert.ToInt16(textBox_cellssum.Text) / 1000).ToString();
-            textBox_packovrelease.Text = (Convert.ToDouble(textBox_chgovprelease.Text) * Convert.ToInt16(textBox_cellssum.Text) / 1000).ToString();
+            try
+            {
+                textBox_packov.Text = (Convert.ToDouble(textBox_chgovp.Text) * Convert.ToInt16(textBox_cellssum.Text) / 1000).ToString();
+                textBox_packovrelease.Text = (Convert.ToDouble(textBox_chgovprelease.Text) * Convert.ToInt16(textBox_cellssum.Text) / 1000).ToString();
+            }
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+            {
+                MessageBox.Show("请检查数值", "发现错误");
+            }
         }
     }
 }

@@ -434,9 +434,10 @@ namespace BMS_Unified
                 // normal system menu appears.
                 if (iap_titleContextMenu != null)
                 {
-                    // LParam holds screen coordinates: x in the low 16 bits and y in the high 16
+                    // LParam holds screen coordinates as signed 16-bit values (negative on a monitor
+                    // left of or above the primary one): x in the low 16 bits and y in the high 16
                     // bits. The custom menu is shown at the click point.
-                    Point pos = new Point((int)(m.LParam.ToInt32() & 0xFFFF), (int)(m.LParam.ToInt32() >> 16 & 0xFFFF));
+                    Point pos = new Point((short)(m.LParam.ToInt32() & 0xFFFF), (short)(m.LParam.ToInt32() >> 16 & 0xFFFF));
                     iap_titleContextMenu.Show(pos);
                     // 不调用 base.WndProc，阻止系统菜单弹出，用自己的菜单替代
                     return;
@@ -979,7 +980,7 @@ namespace BMS_Unified
                 // The text is read as decimal and formatted as at least two upper-case hex digits.
                 // Example: "15" gives "0F" and "255" gives "FF". Values above 255 give more
                 // digits. Any parse failure also gives "0F".
-                int addrDec = Int32.Parse(textBox_mainmodbusaddr.Text);
+                int addrDec = Int32.Parse(OnUiThread(() => textBox_mainmodbusaddr.Text));
                 return addrDec.ToString("X2"); // 返回两位大写十六进制
             }
             catch // 如果解析失败，返回默认值

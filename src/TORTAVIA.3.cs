@@ -34,9 +34,9 @@ namespace BMS_Unified
             string addrStr = textBox_mainmodbusaddr.Text;
             bool flag = double.TryParse(addrStr, out double addrValue);
 
-            if (!flag)
+            if (!flag || addrValue < 0 || addrValue > 255)
             {
-                // 输入格式错误
+                // 输入格式错误，或超出一个字节的地址范围
                 textBox_mainmodbusaddr.SelectAll();
                 textBox_mainmodbusaddr.BackColor = Color.Red;
             }
@@ -44,9 +44,8 @@ namespace BMS_Unified
             {
                 // 输入正确
                 ushort addr = (ushort)addrValue;   // 先保存，不清0
-                // The value is truncated to an integer and then to a byte: 300.7 becomes 300 as a
-                // ushort and 44 as BMS_Addr, while the box shows 300. Negative or very large
-                // inputs wrap the same way.
+                // The value is truncated to an integer: 15.7 becomes 15. Values outside 0 to 255
+                // were refused above, so the byte cast keeps it whole.
                 bmsData.BMS_Addr = (byte)addr;
                 textBox_mainmodbusaddr.Text = addr.ToString();
                 textBox_mainmodbusaddr.BackColor = Color.White;
@@ -1017,7 +1016,7 @@ namespace BMS_Unified
         public bool SerialPort_CheckVersion(ref string MarkingCode, ref int version)
         {
             show_add("=== SerialPort_CheckVersion 开始 ===");
-            show_add("预期配置: MarkingCode=\"" + iap_comboBox_markingcode.Text + "\", Version=" + iap_textBox_version.Text);
+            show_add("预期配置: MarkingCode=\"" + OnUiThread(() => iap_comboBox_markingcode.Text) + "\", Version=" + OnUiThread(() => iap_textBox_version.Text));
 
             byte BOOT_CMD = 0x21;
             Clear_BYTE_RCV();

@@ -165,11 +165,11 @@ namespace BMS_Unified
             
             Int32 WriteAddr = 0;
             
-            iap_progressBar1.Maximum = AppSize;
+            OnUiThread(() => iap_progressBar1.Maximum = AppSize);
             // When read-back verification is checked, the bar spans twice the size. The write
             // phase then fills the first half and the check phase fills the second.
-            if (iap_checkBox_allcheck.Checked)
-                iap_progressBar1.Maximum = AppSize * 2;
+            if (OnUiThread(() => iap_checkBox_allcheck.Checked))
+                OnUiThread(() => iap_progressBar1.Maximum = AppSize * 2);
             
             Int32 packetCount = 0;
             // 计算总共需要写入的包数
@@ -395,7 +395,7 @@ namespace BMS_Unified
                 
                 // Progress shows the start of the packet just written, before the address moves
                 // on.
-                UpdateProgressDisplay(WriteAddr, iap_progressBar1.Maximum);
+                UpdateProgressDisplay(WriteAddr, OnUiThread(() => iap_progressBar1.Maximum));
 
                 // The address moves on by 128 even after the short last packet. The loop stops
                 // once it reaches or passes AppSize.
@@ -421,12 +421,12 @@ namespace BMS_Unified
             Int32 WriteAddr = 0;
             // Always twice the size. This phase draws the second half, from AppSize up to 2 *
             // AppSize.
-            iap_progressBar1.Maximum = AppSize*2;
+            OnUiThread(() => iap_progressBar1.Maximum = AppSize*2);
             do
             {
-                // Only the count is reset here, not the whole buffer as Clear_BYTE_RCV does in the
-                // other commands.
-                bmsData.IapByteCnt = 0;
+                // The whole buffer is reset, so "OK" left from the previous reply cannot pass a
+                // shorter one.
+                Clear_BYTE_RCV();
 
                 Int32 len = 0x8B;
                 byte[] sendBytes = new byte[len];
@@ -465,6 +465,11 @@ namespace BMS_Unified
                 do
                 {
                     retry_t++;
+                    if (retry_t > 1)
+                    {
+                        // A partial or late reply to the previous attempt is discarded before the resend.
+                        Clear_BYTE_RCV();
+                    }
                     SerialPort_Write(0, sendBytes, len);
 
                     show_add($"循环检验TX: {ConvertToHexString(sendBytes, len)}");
@@ -506,7 +511,7 @@ namespace BMS_Unified
 
                 // The offset by AppSize places this progress after the write phase on the shared
                 // bar.
-                UpdateProgressDisplay(AppSize + WriteAddr, iap_progressBar1.Maximum);
+                UpdateProgressDisplay(AppSize + WriteAddr, OnUiThread(() => iap_progressBar1.Maximum));
                 WriteAddr += 128;
 
                 Delay(10);

@@ -36,7 +36,7 @@ namespace BMS_Unified
             }
 
             // BLE连接时不需要尝试波特率切换（BLE不支持也不需要）
-            if (!bmsData.IapIsUsingBle && UseExternalSerialPort)
+            if (!bmsData.IapIsUsingBle)
             {
                 // ========== 波特率自动检测 ==========
                 show_add("--- 开始波特率自动检测 ---");
@@ -52,7 +52,7 @@ namespace BMS_Unified
                 
                 int originalSelectedBaud = 0;
                 // TryParse leaves 0 on a bad or empty combo box, and 0 is never added to the list.
-                int.TryParse(iap_comboBox_BaudRate_boot.Text, out originalSelectedBaud);
+                int.TryParse(OnUiThread(() => iap_comboBox_BaudRate_boot.Text), out originalSelectedBaud);
                 
                 // 1) 首先尝试配置的波特率
                 baudRatesToTry.Add(configuredBaudRate);
@@ -790,6 +790,7 @@ namespace BMS_Unified
             string line;//声明保存文件的行数据
             while ((line = Sr.ReadLine()) != null)//ReadLine一行行的读取文件，并赋值给line变量，最终为null，结束循环
                 str.Add(line);//line添加到之前声明的泛类型中
+            Sr.Close();
             return str;//返回列表
         }
 
@@ -966,10 +967,16 @@ namespace BMS_Unified
                 return;
             }
             byte[] buff0 = new byte[50];
-            // The outer loop ends only with a 50-byte reply that passes the header and end-byte
-            // checks; timeouts and bad frames resend the request.
+            // The outer loop ends with a 50-byte reply that passes the header and end-byte checks;
+            // timeouts and bad frames resend the request, at most 5 times in all.
+            int attempts = 0;
             while (true)
             {
+                if (attempts++ >= 5)
+                {
+                    show_add("读取失败！设备无应答或应答错误");
+                    return;
+                }
                 int index = 0;
                 buff0[index++] = 0x68;
                 buff0[index++] = 0x31;

@@ -290,7 +290,7 @@ namespace BMS_Unified
                 show_add("=== 步骤0: 检查升级文件 ===");
                 
                 // 验证文件路径
-                string filePath = iap_textBox_file.Text?.Trim();
+                string filePath = OnUiThread(() => iap_textBox_file.Text)?.Trim();
                 if (string.IsNullOrEmpty(filePath))
                 {
                     show_add("错误：未选择升级文件！");
@@ -548,8 +548,8 @@ namespace BMS_Unified
                 if (SerialPort_CheckVersion(ref typeCode, ref version))
                 {
                     // 验证方案代码和硬件版本是否匹配
-                    if (typeCode.Equals(iap_comboBox_markingcode.Text) && 
-                        Convert.ToInt16(iap_textBox_version.Text) == version)
+                    if (typeCode.Equals(OnUiThread(() => iap_comboBox_markingcode.Text)) && 
+                        Convert.ToInt16(OnUiThread(() => iap_textBox_version.Text)) == version)
                     {
                         show_add("检查硬件版本成功！方案代码 = " + typeCode + "，硬件版本 = " + version);
                     }
@@ -633,7 +633,7 @@ namespace BMS_Unified
                 Delay(100);
 
                 // 数据校验阶段（如果启用）
-                if (iap_checkBox_allcheck.Checked)
+                if (OnUiThread(() => iap_checkBox_allcheck.Checked))
                 {
                     show_add("正在进行APP全数据校验...");
                     if (SerialPort_CheckAppData(buff, num))
@@ -796,7 +796,7 @@ namespace BMS_Unified
                 }
 
                 // 升级成功完成
-                UpdateProgressDisplay(this.iap_progressBar1.Maximum, this.iap_progressBar1.Maximum);
+                UpdateProgressDisplay(OnUiThread(() => this.iap_progressBar1.Maximum), OnUiThread(() => this.iap_progressBar1.Maximum));
                 
                 // 重置升级状态
                 bmsData.IapIsUpgrading = false;
@@ -948,6 +948,14 @@ namespace BMS_Unified
         /// this is called, the run is counted as failed, logged with the calling method's name, and
         /// the status is set to failed.
         /// </summary>
+        /// <summary>
+        /// 升级在工作线程上运行：控件的读写经此转到界面线程
+        /// </summary>
+        private T OnUiThread<T>(Func<T> access)
+        {
+            return this.InvokeRequired ? (T)this.Invoke(access) : access();
+        }
+
         private void fun_reset()
         {
             // 升级线程结束时调用：控件和串口在界面线程上复位
@@ -1038,8 +1046,8 @@ namespace BMS_Unified
         // 初始化标题栏右键菜单
         private void InitializeTitleBarContextMenu()
         {
-            // This menu is built with one item, at index 0. LoginMenuItem_Click also reads index
-            // 1.
+            // This menu is built with one item, at index 0. LoginMenuItem_Click enables an item at
+            // index 1 only where the menu has one.
             iap_titleContextMenu = new ContextMenuStrip();
             ToolStripMenuItem loginMenuItem = new ToolStripMenuItem("登录");
             loginMenuItem.Click += LoginMenuItem_Click;
@@ -1063,7 +1071,7 @@ namespace BMS_Unified
             }
             
             // 启用"开启第二串口"菜单项
-            if (iap_titleContextMenu.Items[1] is ToolStripMenuItem secondPortItem)
+            if (iap_titleContextMenu.Items.Count > 1 && iap_titleContextMenu.Items[1] is ToolStripMenuItem secondPortItem)
             {
                 secondPortItem.Enabled = true;
             }

@@ -726,7 +726,7 @@ namespace BMS_Unified
                     button_OpenComPort.Text = "连接端口";
                     comboBox_ComPortBaudRate.Enabled = true;
                     comboBox_ComPort.Enabled = true;
-                    
+                    textBox_mainmodbusaddr.Enabled = true;
                 }
 
                 // Checked again rather than trusted from the try block, so polling and the send
@@ -771,6 +771,8 @@ namespace BMS_Unified
         /// </summary>
         private byte[] DataReceived_Buff = new byte[512];    //768   512
         private int DataReceived_Lenth = 0;
+        // 串口线程追加与界面线程取走/清零 DataReceived_Buff 时互斥
+        private readonly object DataReceived_Lock = new object();
         /// <summary>
         /// Holds 46 calibration write values; indices must stay below 46.
         /// </summary>
@@ -796,16 +798,20 @@ namespace BMS_Unified
                 if (DataReceived_Lenth != 0)
                 {
                     // The copy is sized to the exact received length so ProcessRxdData never sees
-                    // stale bytes left over from earlier frames.
-                    buffer = new byte[DataReceived_Lenth];
-                    try
+                    // stale bytes left over from earlier frames. Under the lock no bytes can be
+                    // appended between the sizing, the copy and the reset.
+                    lock (DataReceived_Lock)
                     {
-                        Array.Copy(DataReceived_Buff, 0, buffer, 0, DataReceived_Lenth);
-                        DataReceived_Lenth = 0;
-                    }
-                    catch
-                    {
+                        buffer = new byte[DataReceived_Lenth];
+                        try
+                        {
+                            Array.Copy(DataReceived_Buff, 0, buffer, 0, DataReceived_Lenth);
+                            DataReceived_Lenth = 0;
+                        }
+                        catch
+                        {
 
+                        }
                     }
                 }
                 Console.WriteLine($"RX({buffer.Length}): {ConvertToHexString(buffer, buffer.Length)}");
@@ -846,24 +852,31 @@ namespace BMS_Unified
                     return;
                 }
 
-                // 若缓冲满则从0开始读，否则续接到已有数据之后
-                int maxToRead = DataReceived_Buff.Length - DataReceived_Lenth;
-                // When earlier data was never consumed and the buffer is full, it is dropped and
-                // reading restarts at offset 0, so a partial frame held there is lost rather than
-                // overflowing.
-                if (maxToRead <= 0)
+                int read_len;
+                lock (DataReceived_Lock)
                 {
-                    DataReceived_Lenth = 0;
-                    maxToRead = DataReceived_Buff.Length;
-                }
+                    // 若缓冲满则从0开始读，否则续接到已有数据之后
+                    int maxToRead = DataReceived_Buff.Length - DataReceived_Lenth;
+                    // When earlier data was never consumed and the buffer is full, it is dropped and
+                    // reading restarts at offset 0, so a partial frame held there is lost rather than
+                    // overflowing.
+                    if (maxToRead <= 0)
+                    {
+                        DataReceived_Lenth = 0;
+                        maxToRead = DataReceived_Buff.Length;
+                    }
 
-                // Appends after any bytes not yet handled by DataReceived_Handdle; reading into
-                // offset DataReceived_Lenth with at most the remaining space keeps the write
-                // inside the 512-byte buffer.
-                int read_len = SerialComm.SafeRead(DataReceived_Buff, DataReceived_Lenth, maxToRead);
+                    // Appends after any bytes not yet handled by DataReceived_Handdle; reading into
+                    // offset DataReceived_Lenth with at most the remaining space keeps the write
+                    // inside the 512-byte buffer. SafeRead never blocks, so the lock is held briefly.
+                    read_len = SerialComm.SafeRead(DataReceived_Buff, DataReceived_Lenth, maxToRead);
+                    if (read_len > 0)
+                    {
+                        DataReceived_Lenth += read_len;
+                    }
+                }
                 if (read_len > 0)
                 {
-                    DataReceived_Lenth += read_len;
                     // 收到有效数据后才清理FrameError计数，避免噪声误判断链
                     lock (serialErrorLock)
                     {

@@ -433,12 +433,22 @@ namespace BMS_Unified
         ptotal += 2;
         string strtv7 = ((float)tempword * 0.1).ToString("F1");
         textBox_tv7.Text = strtv7 + "℃";
-        // T7 is always read from the buffer and logged, but it is hidden and never joins min/max;
-        // the visibility follows the channel count.
+        // T7 is always read from the buffer and logged; it is shown and joins min/max only when
+        // the channel count includes it.
         if (bmsData.TempsCount > 7)
         {
             label_tv7.Visible = true;
             textBox_tv7.Visible = true;
+            if (tempword > tempMax)
+            {
+                tempMax = tempword;
+                tempnMax = 7;
+            }
+            if (tempword < tempMin)
+            {
+                tempMin = tempword;
+                tempnMin = 7;
+            }
         }
         else
         {
@@ -461,8 +471,8 @@ namespace BMS_Unified
         //Cell Count;
         tmpword = (ushort)((bmsData.UI_PackInfoBuffer[ptotal] << 8) + bmsData.UI_PackInfoBuffer[ptotal + 1]);
         ptotal += 2;
-        // CellsCount drives the loops below; cellshow holds 34 entries and cbnoempty 32, so a
-        // count above 32 indexes past the end of cbnoempty.
+        // CellsCount drives the loops below; cellshow and cbnoempty hold 34 entries, as many as
+        // the log header names.
         bmsData.CellsCount = (byte)tmpword;
         temps += "," + tmpword.ToString();
         this.groupBox_CellVoltage.Text = "电压信息（共" + bmsData.CellsCount.ToString() + "串）";
@@ -513,7 +523,7 @@ namespace BMS_Unified
 
         //Cell Status;
 
-        bool[] cbnoempty = new bool[32];
+        bool[] cbnoempty = new bool[34];
         // Balance flags come from cbstatus bit 0 upward, one bit per cell in cell order; one set
         // bit marks that cell as balancing.
         for (int i = 0; i < bmsData.CellsCount; i++)

@@ -8,6 +8,7 @@ firmware-upgrade function (0x15).  Registers are 16-bit, kept in one store; the 
 block is derived from a seeded pack.  It is a plain stand-in, not the board's firmware.
 
     python3 stubs/bms_device.py [--link PATH] [--addr N] [--marking 8802] [--version 1]
+                                [--cells 16] [--temps 4]
 """
 import argparse
 import os
@@ -51,9 +52,10 @@ def ascii_regs(text, count):
 
 
 class Board:
-    def __init__(self, marking, version):
+    def __init__(self, marking, version, cells=16, temps=4):
         self.marking = marking
         self.version = version
+        self.cell_count, self.temp_count = cells, temps
         self.boot = False               # 升级：在 APP 还是 bootloader
         self.image = bytearray()        # 写入的应用镜像
         self.seed()
@@ -61,9 +63,9 @@ class Board:
     # ---------------- 寄存器状态 ----------------
     def seed(self):
         self.regs = {}
-        self.cells = [33012, 33025, 33008, 33040, 33018, 33031, 33002, 33036,
-                      33021, 33015, 33029, 33011, 33033, 33006, 33024, 33019]  # 0.1 mV
-        self.temps = [251, 248, 255, 246]                                         # 0.1 ℃
+        self.cells = ([33012, 33025, 33008, 33040, 33018, 33031, 33002, 33036,
+                       33021, 33015, 33029, 33011, 33033, 33006, 33024, 33019] * 3)[:self.cell_count]  # 0.1 mV
+        self.temps = [251, 248, 255, 246, 243, 249, 262, 250][:self.temp_count]   # 0.1 ℃
         self.current = -1500                                                      # mA，放电为负
         self.soc = 8560                                                           # 0.01 %
         self.sys_status = 0x0023                                                  # 充放电 MOS 开，放电中
@@ -261,9 +263,11 @@ def main():
     p.add_argument('--addr', type=int, default=15)
     p.add_argument('--marking', default='8802')
     p.add_argument('--version', type=int, default=1)
+    p.add_argument('--cells', type=int, default=16)
+    p.add_argument('--temps', type=int, default=4)
     a = p.parse_args()
     try:
-        serve(a.link, a.addr, Board(a.marking, a.version))
+        serve(a.link, a.addr, Board(a.marking, a.version, a.cells, a.temps))
     except KeyboardInterrupt:
         pass
 

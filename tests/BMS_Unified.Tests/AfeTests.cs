@@ -72,6 +72,14 @@ namespace BMS_Unified.Tests
                 Assert.Equal(46, grid.Rows.Count);
                 Assert.Equal("0x0805", grid.Rows[5].Cells[0].Value);
                 Assert.Equal("105", grid.Rows[5].Cells[2].Value);
+                // 非数值或空的单元格：拒绝，不发送
+                foreach (string bad in new[] { "x", null })
+                {
+                    grid.Rows[7].Cells[3].Value = bad;
+                    h.Request(() => h.Get<Button>("button_afe_write").PerformClick());
+                    Assert.Equal("发现错误", h.Dialogs.Last());
+                }
+                grid.Rows[7].Cells[3].Value = "107";
                 grid.Rows[5].Cells[3].Value = "222";
                 Assert.Equal(System.Drawing.Color.Yellow, grid.Rows[5].Cells[3].Style.BackColor);
                 h.Request(() => h.Get<Button>("button_afe_write").PerformClick());

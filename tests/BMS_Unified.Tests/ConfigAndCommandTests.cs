@@ -19,11 +19,21 @@ namespace BMS_Unified.Tests
                 Assert.Equal("100.0", cap.Text);
                 Assert.Equal("16", h.Get<TextBox>("textBox_cellssum").Text);
                 cap.Text = "120.0";
+                var packuv = h.Get<TextBox>("textBox_packuv");
+                packuv.Text = "40.8";                   // 40.8 * 100 在二进制里略小于 4080，不能少一个百分位
                 h.Request(() => h.Get<Button>("button_bmscfgset").PerformClick());
                 Assert.Contains("成功", h.Dialogs);
-                cap.Text = "";
+                Assert.Equal("40.8", packuv.Text);
+                cap.Text = packuv.Text = "";
                 h.Request(() => h.Get<Button>("button_bmscfgread").PerformClick());
                 Assert.Equal("120.0", cap.Text);
+                Assert.Equal("40.80", packuv.Text);
+                // 双击标签按单体阈值 × 串数算总压；空的或非数值的框提示错误
+                h.Get<TextBox>("textBox_chgovp").Text = "";
+                h.Call("label_pack_vov_MouseDoubleClick", null, null);
+                h.Get<TextBox>("textBox_dsguvp").Text = "x";
+                h.Call("label_pack_vuv_MouseDoubleClick", null, null);
+                Assert.Equal(2, h.Dialogs.Count(d => d == "发现错误"));
                 // 导出到文件，改动后再导入：恢复导出时的值
                 h.PromptAnswer = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid().ToString("N") + ".bmsdata");
                 h.Request(() => h.Get<Button>("button_bmscfg_export").PerformClick());
@@ -36,6 +46,7 @@ namespace BMS_Unified.Tests
                 Assert.Equal("120.0", cap.Text);
                 Assert.Equal(exported, beep.Checked);
                 Assert.DoesNotContain("错误", h.Dialogs);
+                Assert.Equal(2, h.Dialogs.Count(d => d == "发现错误"));
                 System.IO.File.Delete(h.PromptAnswer);
             }
         }
@@ -94,6 +105,12 @@ namespace BMS_Unified.Tests
                 h.Request(() => h.Get<Button>("bt_devpacksnwrite").PerformClick());
                 basic.Text = "12 34 AB CD";
                 h.Request(() => h.Get<Button>("bt_devbasicwrite").PerformClick());
+                // 每个寄存器 4 个十六进制字符；凑不满一个寄存器的拒绝，不发送
+                foreach (var (box, button) in new[] { ("basicpara", "basic"), ("ocvpara", "ocv"), ("dsgpara", "dsg"), ("chgpara", "chg"), ("gaugeresult", "gauge") })
+                {
+                    h.Get<RichTextBox>("rtb_" + box).Text = "12";
+                    h.Get<Button>("bt_dev" + button + "write").PerformClick();
+                }
                 bmssn.Text = packsn.Text = basic.Text = "";
                 h.Request(() => h.Get<Button>("bt_devbmssnread").PerformClick());
                 h.Request(() => h.Get<Button>("bt_packsnread").PerformClick());
@@ -101,7 +118,7 @@ namespace BMS_Unified.Tests
                 Assert.StartsWith("BMS-SN-00042", bmssn.Text);
                 Assert.StartsWith("PACK-SN-0001", packsn.Text);    // 奇数长度的包号同样被拒绝
                 Assert.StartsWith("12 34 AB CD 00 00", basic.Text);
-                Assert.Equal(new[] { "错误", "成功", "错误", "成功" }, h.Dialogs);
+                Assert.Equal(new[] { "错误", "成功", "错误", "成功", "", "", "", "", "" }, h.Dialogs);
             }
         }
 

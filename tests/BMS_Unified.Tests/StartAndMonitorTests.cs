@@ -51,6 +51,20 @@ namespace BMS_Unified.Tests
         }
 
         [Fact]
+        public void LargePackShowsAllCellsAndEighthTemperatureChannelJoinsMaxMin()
+        {
+            using (var h = new FormHarness(deviceArgs: "--cells 33 --temps 8"))
+            {
+                h.Connect();
+                var points = h.Get<System.Windows.Forms.DataVisualization.Charting.Chart>("chart1").Series["Voltage"].Points;
+                Assert.True(h.WaitUntil(() => points.Count == 33, 15000), points.Count.ToString());
+                Assert.Equal("26.2℃", h.Get<TextBox>("textBox_tvmax").Text);     // T7 最热
+                Assert.Equal("7", h.Get<TextBox>("textBox_tnmax").Text);
+                Assert.Equal("24.3℃", h.Get<TextBox>("textBox_tvmin").Text);
+            }
+        }
+
+        [Fact]
         public void LogCheckBoxWritesPolledDataAsCsvLines()
         {
             using (var h = new FormHarness())

@@ -40,7 +40,9 @@ namespace BMS_Unified.Tests
         public void UpgradeWritesVerifiesAndConfirmsImageOnDevice()
         {
             string image = MakeImage(1000);     // 8 个 128 字节块，最后一块补 0xFF
+            Control.CheckForIllegalCrossThreadCalls = true;     // 升级线程只经界面线程碰控件
             using (var h = new FormHarness(deviceArgs: "--marking 8802 --version 1"))
+            try
             {
                 int appBaud = 0;
                 Assert.Equal("通过", RunUpgrade(h, image, "8802", () => appBaud = h.Get<SafeSerialPort>("SerialComm").BaudRate));
@@ -49,6 +51,10 @@ namespace BMS_Unified.Tests
                 string ini = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.ini"));
                 Assert.Contains("BOOT_BAUDRATE=115200", ini);
                 Assert.Contains("FILENAME=" + image, ini);
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
             }
             File.Delete(image);
         }
