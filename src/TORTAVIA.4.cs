@@ -467,7 +467,8 @@ namespace BMS_Unified
                     retry_t++;
                     if (retry_t > 1)
                     {
-                        // A partial or late reply to the previous attempt is discarded before the resend.
+                        // A partial or late reply to the previous attempt is discarded before the
+                        // resend.
                         Clear_BYTE_RCV();
                     }
                     SerialPort_Write(0, sendBytes, len);

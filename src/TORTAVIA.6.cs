@@ -944,11 +944,6 @@ namespace BMS_Unified
         }
 
         /// <summary>
-        /// Returns all upgrade state and controls to idle. If IapIsUpgrading is still true when
-        /// this is called, the run is counted as failed, logged with the calling method's name, and
-        /// the status is set to failed.
-        /// </summary>
-        /// <summary>
         /// 升级在工作线程上运行：控件的读写经此转到界面线程
         /// </summary>
         private T OnUiThread<T>(Func<T> access)
@@ -956,6 +951,11 @@ namespace BMS_Unified
             return this.InvokeRequired ? (T)this.Invoke(access) : access();
         }
 
+        /// <summary>
+        /// Returns all upgrade state and controls to idle. If IapIsUpgrading is still true when
+        /// this is called, the run is counted as failed, logged with the calling method's name, and
+        /// the status is set to failed.
+        /// </summary>
         private void fun_reset()
         {
             // 升级线程结束时调用：控件和串口在界面线程上复位
