@@ -6,7 +6,7 @@ public class HLProgressBar : ProgressBar
     /// <summary>
     /// Starts true so the percentage shows until ToggleLabel is called.
     /// </summary>
-    private bool LavelVisiable = true;
+    private bool labelVisible = true;
 
     public HLProgressBar()
     {
@@ -46,7 +46,7 @@ public class HLProgressBar : ProgressBar
 
         // Draw progress percent text
         string text = string.Format("{0}%", Value * 100 / Maximum);
-        if (!LavelVisiable) text = "";
+        if (!labelVisible) text = "";
         using (Font f = new Font(FontFamily.GenericMonospace, 20f))
         {
             SizeF len = g.MeasureString(text, f);
@@ -58,7 +58,7 @@ public class HLProgressBar : ProgressBar
 
     public void ToggleLabel()
     {
-        LavelVisiable = !LavelVisiable;
+        labelVisible = !labelVisible;
 
         // Invalidate forces a repaint so the label change appears at once.
         Invalidate();

@@ -23,7 +23,7 @@ namespace BMS_Unified
             SetState(ES_CONTINUOUS | ES_SYSTEM_REQUIRED | (includeDisplay ? ES_DISPLAY_REQUIRED : 0));
         }
 
-        public void ResotreSleep()
+        public void RestoreSleep()
         {
             SetState(ES_CONTINUOUS);
         }

@@ -120,7 +120,7 @@ namespace BMS_Unified
                 // DeviceInfoReady is cleared on each start so device info is treated as unknown
                 // until fresh data arrives.
                 bmsData.DeviceInfoReady = false;
-                LoadPannelModbusAddr();
+                LoadPanelModbusAddr();
                 
                 // Nothing is sent when listening starts. This mode only waits for frames the board
                 // sends on its own.
@@ -385,7 +385,7 @@ namespace BMS_Unified
             }
             
             // 6. 恢复系统休眠设置
-            systemManagement.ResotreSleep();
+            systemManagement.RestoreSleep();
             Console.WriteLine("[关闭] 系统休眠已恢复");
             
             // 7. 保存设置

@@ -510,14 +510,14 @@ namespace BMS_Unified
             if (saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 string path = saveFileDialog1.FileName;
-                FileSystem = new FileStream(path, FileMode.Create, FileAccess.ReadWrite);
+                exportFile = new FileStream(path, FileMode.Create, FileAccess.ReadWrite);
                 // GB2312 keeps the Chinese header readable and matches the encoding the import
                 // expects.
-                FileStream = new StreamWriter(FileSystem, Encoding.GetEncoding("GB2312")); //创建编码的StreamWriter
+                exportWriter = new StreamWriter(exportFile, Encoding.GetEncoding("GB2312")); //创建编码的StreamWriter
 
                 string tempString;
                 tempString = "地址,名称,数值,备注\n";
-                FileStream.Write(tempString);
+                exportWriter.Write(tempString);
                 for (ushort i = 0; i < bmsData.ChipOtpMapTotal; i++)
                 {
                     // Writes address, name, value and the remark from column 4; the read-back
@@ -526,9 +526,9 @@ namespace BMS_Unified
                     tempString += string.Format("{0},", otpGrid.Rows[i].Cells[1].Value); ;
                     tempString += string.Format("{0},", otpGrid.Rows[i].Cells[2].Value);
                     tempString += string.Format("{0}\n", otpGrid.Rows[i].Cells[4].Value);
-                    FileStream.Write(tempString);
+                    exportWriter.Write(tempString);
                 }
-                FileStream.Close(); //关闭StreamWriter
+                exportWriter.Close(); //关闭StreamWriter
             }
 
         }

@@ -240,11 +240,11 @@ namespace BMS_Unified
             if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 string file_copyto_path = saveFileDialog.FileName;//使用这种方式保存的文件可以自由指定目录和名字
-                FileSystem = new FileStream(file_copyto_path, FileMode.Create, FileAccess.ReadWrite);        //单独创建一个统计数据文件，用来保存统计数据
-                FileStream = new StreamWriter(FileSystem, System.Text.Encoding.GetEncoding("GB2312"));	//中文编码，否则文本就会产生乱码
+                exportFile = new FileStream(file_copyto_path, FileMode.Create, FileAccess.ReadWrite);        //单独创建一个统计数据文件，用来保存统计数据
+                exportWriter = new StreamWriter(exportFile, System.Text.Encoding.GetEncoding("GB2312"));	//中文编码，否则文本就会产生乱码
 
                 String readout = "条目,校准值1,读取值1,差值1,校准值2,读取2,差值2,\n";
-                FileStream.Write(readout);
+                exportWriter.Write(readout);
                 for (ushort i = 0; i < 33; i++)
                 {
                     readout = string.Format("{0},", gridSoftCal.Rows[i].Cells[0].Value);
@@ -254,10 +254,10 @@ namespace BMS_Unified
                     readout += string.Format("{0},", gridSoftCal.Rows[i].Cells[4].Value);
                     readout += string.Format("{0},", gridSoftCal.Rows[i].Cells[5].Value);
                     readout += string.Format("{0}\n", gridSoftCal.Rows[i].Cells[6].Value);
-                    FileStream.Write(readout);
+                    exportWriter.Write(readout);
                 }
 
-                FileStream.Close();
+                exportWriter.Close();
             }
         }
 
@@ -728,7 +728,7 @@ namespace BMS_Unified
             }
             else
             {
-                DataReceived_Handdle();
+                DataReceived_Handle();
                 timer_DataReceived_Check.Enabled = false;
             }
         }
@@ -740,7 +740,7 @@ namespace BMS_Unified
 
         private void textBox_mainmodbusaddr_TextChanged(object sender, EventArgs e)
         {
-            LoadPannelModbusAddr();//校验显示面板
+            LoadPanelModbusAddr();//校验显示面板
         }
 
         private void comboBox_OCCThreshold_SelectedIndexChanged(object sender, EventArgs e)

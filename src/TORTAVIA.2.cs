@@ -182,7 +182,7 @@ namespace BMS_Unified
                 {
                     if (systemManagement != null)
                     {
-                        systemManagement.ResotreSleep();
+                        systemManagement.RestoreSleep();
                     }
                 }
                 catch (Exception ex)
@@ -196,7 +196,7 @@ namespace BMS_Unified
                 bmsData.CurrentPortName = null;
                 
                 // 清除接收缓冲区
-                DataReceived_Lenth = 0;
+                DataReceived_Length = 0;
                 // The length is reset along with the buffer contents, so a half-received frame
                 // from this session cannot join with the first bytes of the next one.
                 Array.Clear(DataReceived_Buff, 0, DataReceived_Buff.Length);
@@ -370,7 +370,7 @@ namespace BMS_Unified
                     // trigger a disconnect. For example, errors at 0, 200 and 450 ms disconnect,
                     // while errors at 0, 200 and 600 ms leave the count at 1.
                     if (serialFrameErrorWindowStart == DateTime.MinValue ||
-                        (now - serialFrameErrorWindowStart).TotalMilliseconds > 500)
+                        (now - serialFrameErrorWindowStart).TotalMilliseconds > SerialFrameErrorWindowMs)
                     {
                         serialFrameErrorWindowStart = now;
                         serialFrameErrorBurstCount = 0;
@@ -384,7 +384,7 @@ namespace BMS_Unified
                         msSinceLastRx = (now - serialLastDataReceivedAt).TotalMilliseconds;
                     }
 
-                    shouldDisconnect = serialFrameErrorBurstCount >= 3;
+                    shouldDisconnect = serialFrameErrorBurstCount >= SerialFrameErrorBurstThreshold;
                     if (shouldDisconnect)
                     {
                         // The window is cleared when the threshold is reached, so the next error
@@ -394,7 +394,7 @@ namespace BMS_Unified
                     }
                 }
 
-                Console.WriteLine($"[串口错误] Frame累计={burstCount}/3 (窗口{SerialFrameErrorWindowMs}ms), SinceLastRx={(msSinceLastRx < 0 ? "N/A" : msSinceLastRx.ToString("F0") + "ms")}, {serialCtx}");
+                Console.WriteLine($"[串口错误] Frame累计={burstCount}/{SerialFrameErrorBurstThreshold} (窗口{SerialFrameErrorWindowMs}ms), SinceLastRx={(msSinceLastRx < 0 ? "N/A" : msSinceLastRx.ToString("F0") + "ms")}, {serialCtx}");
 
                 if (!shouldDisconnect)
                 {
@@ -427,8 +427,8 @@ namespace BMS_Unified
         /// </summary>
         protected override void WndProc(ref Message m)
         {
-            // 处理标题栏右键菜单展开消息 (WM_NCRBUTTONDOWN = 0xA4)
-            if (m.Msg == 0xA4 && m.WParam.ToInt32() == 2) // HTCAPTION = 2 (标题栏区域)
+            // 处理标题栏右键菜单展开消息
+            if (m.Msg == WM_NCRBUTTONDOWN && m.WParam.ToInt32() == HTCAPTION) // 标题栏区域
             {
                 // When no custom menu exists, the message falls through to base.WndProc and the
                 // normal system menu appears.
@@ -841,7 +841,7 @@ namespace BMS_Unified
                 Marshal.FreeHGlobal(devBroadcastPtr);
 
                 // 检查注册结果
-                if (_deviceNotificationHandle == IntPtr.Zero || ((IntPtr)_deviceNotificationHandle).ToInt32() == -1)
+                if (_deviceNotificationHandle == IntPtr.Zero || _deviceNotificationHandle.ToInt32() == -1)
                 {
                     int lastError = Marshal.GetLastWin32Error();
                     Console.WriteLine($"[设备通知] 注册失败，错误代码: {lastError}");
@@ -989,7 +989,7 @@ namespace BMS_Unified
             }
         }
         // Rk --> Temperature
-        private float CaculateTempFromRk(double Rk)
+        private float CalculateTempFromRk(double Rk)
         {
             // Con_R_103AT4 falls with temperature. Index i stands for -40 + i °C, and indexes 0 to
             // 130 cover -40 to 90 °C. Values outside the table are clamped to those ends.
@@ -1035,14 +1035,14 @@ namespace BMS_Unified
             // so base_rk = 3072/509 ≈ 6.035.
             double base_offset = 509 + 6 * otc_threshold_index;
             double base_rk = 3072d / base_offset;
-            double base_temp = CaculateTempFromRk(base_rk);
+            double base_temp = CalculateTempFromRk(base_rk);
             for (bk = 1; bk < 64; bk++)
             {
                 // Each step bk lowers the count by 6, after a fixed 18 below base. Example: bk = 1
                 // gives 3072/485 ≈ 6.334, a higher resistance and so a lower temperature than the
                 // base.
                 double rk_n = 3072d / (base_offset - 18 - 6 * bk);
-                double temp_n = CaculateTempFromRk(rk_n);
+                double temp_n = CalculateTempFromRk(rk_n);
                 // Options stop once the hysteresis would exceed 11 °C. Item k in the list (after
                 // the "关闭" entry at index 0) is bk = k.
                 if (base_temp - temp_n > 11)
@@ -1076,11 +1076,11 @@ namespace BMS_Unified
             // steps of 10.
             double base_offset = 869 + 10 * otd_threshold_index;
             double base_rk = 3072d / (869 + 10 * otd_threshold_index);
-            double base_temp = CaculateTempFromRk(base_rk);
+            double base_temp = CalculateTempFromRk(base_rk);
             for (bk = 1; bk < 64; bk++)
             {
                 double rk_n = 3072d / (base_offset - 60 - 10 * bk);
-                double temp_n = CaculateTempFromRk(rk_n);
+                double temp_n = CalculateTempFromRk(rk_n);
                 if (base_temp - temp_n > 11)
                 {
                     if (otd_release_index >= bk)
@@ -1108,14 +1108,14 @@ namespace BMS_Unified
             // For under-temperature, resistance is proportional to the count instead of inverse.
             // Example: index 0 gives 12 × 512 / 256 = 24.
             double base_rk = (double)(12 * (512 + 12 * utc_threshold_index)) / 256;
-            double base_temp = CaculateTempFromRk(base_rk);
+            double base_temp = CalculateTempFromRk(base_rk);
             for (bk = 1; bk < 64; bk++)
             {
                 // Lower counts mean lower resistance and so higher temperature, which is why the
                 // hysteresis is temp_n − base_temp. Example: bk = 1 gives 12 × 476 / 256 =
                 // 22.3125.
-                double rk_n = (double)(12 * (base_offset - 24 - 12 * bk)) / 256;
-                double temp_n = CaculateTempFromRk(rk_n);
+                double rk_n = 12 * (base_offset - 24 - 12 * bk) / 256;
+                double temp_n = CalculateTempFromRk(rk_n);
                 if (temp_n - base_temp > 11)
                 {
                     if (utc_release_index >= bk)
@@ -1143,11 +1143,11 @@ namespace BMS_Unified
             // steps of 20.
             double base_offset = 582 + 20 * utd_threshold_index;
             double base_rk = (double)(12 * (582 + 20 * utd_threshold_index)) / 256;
-            double base_temp = CaculateTempFromRk(base_rk);
+            double base_temp = CalculateTempFromRk(base_rk);
             for (bk = 1; bk < 64; bk++)
             {
-                double rk_n = (double)(12 * (base_offset - 40 - 20 * bk)) / 256;
-                double temp_n = CaculateTempFromRk(rk_n);
+                double rk_n = 12 * (base_offset - 40 - 20 * bk) / 256;
+                double temp_n = CalculateTempFromRk(rk_n);
                 if (temp_n - base_temp > 11)
                 {
                     if (utd_release_index >= bk)

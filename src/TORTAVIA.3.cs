@@ -6,21 +6,8 @@ using System.IO.Ports;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
-using System.Runtime.ExceptionServices;
-
-using System.Security.Cryptography;
-using System.Collections.Concurrent;
-using System.ComponentModel.Design;
-using System.Diagnostics.CodeAnalysis;
-using System.Resources;
-using System.Runtime.CompilerServices;
-using System.Security.Permissions;
-using System.Threading.Tasks;
-using System.Windows.Forms.VisualStyles;
-using Microsoft.Win32;
-
 using System.Threading;
+using System.Threading.Tasks;
 
 namespace BMS_Unified
 {
@@ -29,7 +16,7 @@ namespace BMS_Unified
         /// <summary>
         /// 加载主板Modbus地址
         /// </summary>
-        public void LoadPannelModbusAddr()
+        public void LoadPanelModbusAddr()
         {
             string addrStr = textBox_mainmodbusaddr.Text;
             bool flag = double.TryParse(addrStr, out double addrValue);
@@ -438,7 +425,7 @@ namespace BMS_Unified
                         // 从头开始
                         this.Invoke((Action)(() =>
                         {
-                            if (iap_comboBox_protocal.Text == "MODBUS")
+                            if (iap_comboBox_protocol.Text == IAP_MODBUS_PROTOCOL)
                                 BootStart((int)Convert.ToInt64(iap_comboBox_BaudRate_boot.Text));
                         }));
                         break;
@@ -449,7 +436,7 @@ namespace BMS_Unified
                         this.Invoke((Action)(() =>
                         {
                             show_add("需要重新执行Boot跳转和擦除操作");
-                            if (iap_comboBox_protocal.Text == "MODBUS")
+                            if (iap_comboBox_protocol.Text == IAP_MODBUS_PROTOCOL)
                                 BootStart((int)Convert.ToInt64(iap_comboBox_BaudRate_boot.Text));
                         }));
                         break;
@@ -473,7 +460,7 @@ namespace BMS_Unified
                         this.Invoke((Action)(() =>
                         {
                             show_add("升级已接近完成，需要重新开始以确保数据完整性");
-                            if (iap_comboBox_protocal.Text == "MODBUS")
+                            if (iap_comboBox_protocol.Text == IAP_MODBUS_PROTOCOL)
                                 BootStart((int)Convert.ToInt64(iap_comboBox_BaudRate_boot.Text));
                         }));
                         break;
@@ -500,7 +487,7 @@ namespace BMS_Unified
                 this.Invoke((Action)(() =>
                 {
                     show_add("升级数据丢失，需要重新开始升级");
-                    if (iap_comboBox_protocal.Text == "MODBUS")
+                    if (iap_comboBox_protocol.Text == IAP_MODBUS_PROTOCOL)
                         BootStart((int)Convert.ToInt64(iap_comboBox_BaudRate_boot.Text));
                 }));
                 return false;
@@ -826,9 +813,9 @@ namespace BMS_Unified
             RefreshComPorts(true);  // 只枚举串口设备，不创建串口
 
             // 初始化协议类型下拉框（只保留MODBUS选项）
-            iap_comboBox_protocal.Items.Clear();
-            iap_comboBox_protocal.Items.Add("MODBUS");
-            iap_comboBox_protocal.SelectedIndex = 0;
+            iap_comboBox_protocol.Items.Clear();
+            iap_comboBox_protocol.Items.Add(IAP_MODBUS_PROTOCOL);
+            iap_comboBox_protocol.SelectedIndex = 0;
 
             // 初始化波特率下拉框（设置默认值19200）
             InitializeBaudRateComboBox();
@@ -873,7 +860,7 @@ namespace BMS_Unified
             string protocol = bmsLogic.IniReadValue("IAP", "PROTOCOL", iniPath, "");
             if (!string.IsNullOrEmpty(protocol))
             {
-                iap_comboBox_protocal.Text = protocol;
+                iap_comboBox_protocol.Text = protocol;
             }
 
             // 加载全检状态
@@ -930,7 +917,7 @@ namespace BMS_Unified
 
                 // Length byte equals the total frame size, 10, CRC included; the CRC covers the
                 // first 8 bytes.
-                int len = (byte)BYTE_TX.Length;
+                int len = BYTE_TX.Length;
                 BYTE_TX[3] = (byte)len;
                 byte[] checkSum = Modbus_CheckSum(BYTE_TX, len - 2);
                 BYTE_TX[len - 2] = checkSum[0];
@@ -1035,7 +1022,7 @@ namespace BMS_Unified
             BYTE_TX[n++] = 0x00;      // 保留
             BYTE_TX[n++] = 0x00;      // 保留
 
-            int len = (byte)BYTE_TX.Length;  // 应该是12
+            int len = BYTE_TX.Length;  // 应该是12
             BYTE_TX[3] = (byte)len;  // BYTE_TX[3]是长度字段，总长12
             byte[] checkSum = Modbus_CheckSum(BYTE_TX, len - 2);
             BYTE_TX[len - 2] = checkSum[0];
@@ -1110,7 +1097,7 @@ namespace BMS_Unified
                     return false;
                 }
 
-                // 响应帧格式: [Addr][Func][CMD][Len][ID0][ID1][ID2][ID3][VerH][VerL][CRC_H][CRC_L] (12字节)
+                // 响应帧格式: [Addr][Func][CMD][Len][ID0][ID1][ID2][ID3][VerH][VerL][CRC_L][CRC_H] (12字节)
                 // 偏移4-7: 末端代码(4字节ASCII)   如 "8802"
                 // 偏移8-9: 版本号(2字节,高字节在前)
                 // 偏移10-11: CRC

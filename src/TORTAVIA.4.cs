@@ -63,7 +63,7 @@ namespace BMS_Unified
             
             SerialPort_Write(0, sendBytes, Length);
             
-            // v2.1.1：擦除响应超时 = 基础 + 按固件大小 * 每KB 动态延长
+            // 擦除响应超时 = 基础 + 按固件大小 * 每KB 动态延长
             Boolean _isBleErase = bmsData.IapIsUsingBle;
             Int32 _eraseBaseMs = _isBleErase ? 8000 : 5000;
             // Serial gets 5000 ms plus 50 ms per whole KB, BLE 8000 ms plus the same. A 64 KB
@@ -259,7 +259,7 @@ namespace BMS_Unified
                             show_add($"循环写入TX: {ConvertToHexString(sendBytes, 20)}...");
                     }
 
-                    // v2.1.1：单次等待 正常 500ms / BLE 2000ms
+                    // 单次等待 正常 500ms / BLE 2000ms
                     Boolean _isBleLink = bmsData.IapIsUsingBle;
                     // Serial waits SerialFrameErrorWindowMs per attempt and BLE waits 2000 ms.
                     Int32 _singleWaitMs = _isBleLink ? 2000 : SerialFrameErrorWindowMs;
@@ -700,7 +700,7 @@ namespace BMS_Unified
             show_add($"命令帧: Addr=0x{sendBytes[0]:X2}, Func=0x15, CMD=0x{BOOT_CMD:X2}, Len={Length}");
             show_add($"跳转参数: 'C' 'E' (0x{sendBytes[4]:X2} 0x{sendBytes[5]:X2})");
 
-            // v2.1.1：跳转响应采用单次较长超时，不在帧级循环里多次重发
+            // 跳转响应采用单次较长超时，不在帧级循环里多次重发
             Boolean _isBleJump = bmsData.IapIsUsingBle;
             // Serial waits 1200 ms and BLE waits 2500 ms, with no retry.
             Int32 _jumpSingleMs = _isBleJump ? 2500 : 1200;
@@ -736,7 +736,7 @@ namespace BMS_Unified
 
             show_add($"APP跳转RX: {ConvertToHexString(bmsData.IapByteRcv, bmsData.IapByteCnt)}");
             
-            // v2.1.1：超时分支必须退出方法，不能落到下方的校验分支会误判成功
+            // 超时分支必须退出方法，不能落到下方的校验分支会误判成功
             if (!success)
             {
                 // A missing reply is still reported as failure, even though the device may already

@@ -14,7 +14,7 @@ namespace BMS_Unified
     {
         /// <summary>
         /// 主升级流程：确认设备进入APP模式
-        /// 关键改进：支持自动波特率检测和重试（主要用于串口连接）
+        /// 支持自动波特率检测和重试（主要用于串口连接）
         /// </summary>
         public bool SerialPort_Confirm()
         {
@@ -372,7 +372,7 @@ namespace BMS_Unified
 
                     if (!responseReceived)
                     {
-                        // 超时 - BLE连接优化
+                        // 超时
                         show_add(string.Format("[BLE] 第{0}次确认无响应", attempt + 1));
                         show_add(string.Format("接收字节数: {0}", bmsData.IapByteCnt));
                         if (bmsData.IapByteCnt > 0)
@@ -516,9 +516,9 @@ namespace BMS_Unified
             ushort crc = this.bmsLogic.ModbusCRC16(data, len);
             // The low byte of the CRC goes first and the high byte second; for crc 0x1234 the
             // result is { 0x34, 0x12 }.
-            byte CRC_H = (byte)(crc & 0xFF);
-            byte CRC_L = (byte)((crc & 0xFF00) >> 8);
-            return new byte[] { CRC_H, CRC_L };
+            byte crcLow = (byte)(crc & 0xFF);
+            byte crcHigh = (byte)((crc & 0xFF00) >> 8);
+            return new byte[] { crcLow, crcHigh };
         }
 
 
@@ -546,14 +546,14 @@ namespace BMS_Unified
 
             try
             {
-                int btr2 = port.BytesToRead;
-                if (btr2 <= 0)
+                int bytesToRead = port.BytesToRead;
+                if (bytesToRead <= 0)
                 {
                     return;
                 }
 
-                byte[] rdbuff = new byte[btr2];
-                int numread = port.SafeRead(rdbuff, 0, btr2);
+                byte[] rdbuff = new byte[bytesToRead];
+                int numread = port.SafeRead(rdbuff, 0, bytesToRead);
                 if (numread <= 0)
                 {
                     return;
@@ -561,7 +561,7 @@ namespace BMS_Unified
 
                 // SafeRead may return fewer bytes than BytesToRead reported, so the array is cut
                 // to the count actually read.
-                if (numread < btr2)
+                if (numread < bytesToRead)
                 {
                     byte[] actualData = new byte[numread];
                     Array.Copy(rdbuff, actualData, numread);
@@ -610,7 +610,7 @@ namespace BMS_Unified
         }
 
         /// <summary>
-        /// 外部调用接口：当主界面的 SerialPort_rtx 收到数据时，调用此方法将数据处理传递给 IAP 窗口
+        /// 外部调用接口：当主界面的 SerialComm 收到数据时，调用此方法将数据处理传递给 IAP 窗口
         /// 用于与主界面共用串口的场景
         /// </summary>
         public void OnExternalSerialPortDataReceived()
@@ -993,7 +993,7 @@ namespace BMS_Unified
                 int sum = 0;
                 for (int i = 0; i < index; i++)
                 {
-                    sum += (int)buff0[i];
+                    sum += buff0[i];
                     sum %= 256;
                 }
                 buff0[index++] = (byte)sum;

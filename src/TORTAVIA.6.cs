@@ -871,7 +871,7 @@ namespace BMS_Unified
             bmsLogic.IniWriteValue("IAP", "FILENAME", this.iap_textBox_file.Text, configPath);
             bmsLogic.IniWriteValue("IAP", "MARKING_CODE", this.iap_comboBox_markingcode.Text, configPath);
             bmsLogic.IniWriteValue("IAP", "HW_VERSION", this.iap_textBox_version.Text, configPath);
-            bmsLogic.IniWriteValue("IAP", "PROTOCOL", this.iap_comboBox_protocal.Text, configPath);
+            bmsLogic.IniWriteValue("IAP", "PROTOCOL", this.iap_comboBox_protocol.Text, configPath);
             bmsLogic.IniWriteValue("IAP", "ALL_CHECK", this.iap_checkBox_allcheck.Checked ? "1" : "0", configPath);
 
             // 配置SerialPort为主界面连接方式（串口或BLE）
@@ -933,7 +933,7 @@ namespace BMS_Unified
                 bmsData.IapSlaveAddr = (byte)Convert.ToInt64(GetMainModbusAddrHex(), 16);
                 
                 // 开始升级流程
-                if (iap_comboBox_protocal.Text == "MODBUS")
+                if (iap_comboBox_protocol.Text == IAP_MODBUS_PROTOCOL)
                     BootStart((int)Convert.ToInt64(this.iap_comboBox_BaudRate_boot.Text));
             }
             else

@@ -44,7 +44,7 @@ namespace BMS_Unified
         /// </summary>
         private IntPtr _deviceNotificationHandle = IntPtr.Zero;
 
-        // ==================== IAP协议优化状态 ====================
+        // ==================== IAP协议状态 ====================
         /// <summary>
         /// IAP发送锁（防止并发发送）
         /// </summary>
@@ -385,13 +385,13 @@ namespace BMS_Unified
             comboBox_BuckoutputVol.Items.Add("5.0V");
             comboBox_BuckoutputVol.SelectedIndex = 0;  //默认为3.3V
 
-            int iddletemp;
+            int idleThreshold;
             for (int i = 0; i <= 31; i++)
             {
                 // Odd multiples of 40 uV: index 0 is 40 uV, index 1 is 120 uV and index 31 is 2520
                 // uV.
-                iddletemp = (2 * i + 1) * 40;      //uV
-                comboBox_IDLERange.Items.Add(iddletemp.ToString() + "uV");
+                idleThreshold = (2 * i + 1) * 40;      //uV
+                comboBox_IDLERange.Items.Add(idleThreshold.ToString() + "uV");
             }
             comboBox_IDLERange.SelectedIndex = 1;  //默认为120uV
 
@@ -467,10 +467,10 @@ namespace BMS_Unified
             //从3072/(x+1)f 转换而来图示数据
             for (byte i = 0; i < 128; i++)
             {
-                // Turns code i into the ratio passed to CaculateTempFromRk; code 0 gives 3072/509
+                // Turns code i into the ratio passed to CalculateTempFromRk; code 0 gives 3072/509
                 // ≈ 6.035.
                 double trise = 3072.0 / (509.0 + 6.0 * i); // 对应图片的正温度系数装
-                string result = CaculateTempFromRk(trise).ToString("F2") + "℃";
+                string result = CalculateTempFromRk(trise).ToString("F2") + "℃";
                 comboBox_OTCThreshold.Items.Add(result);
             }
             comboBox_OTCThreshold.SelectedIndex = 0;
@@ -487,7 +487,7 @@ namespace BMS_Unified
             {
                 // Code 0 gives 3072/869 ≈ 3.535; each step adds 10 to the divisor.
                 double trise = 3072.0 / (869.0 + 10.0 * i); // 对应图片的正温度系数装
-                string result = CaculateTempFromRk(trise).ToString("F2") + "℃";
+                string result = CalculateTempFromRk(trise).ToString("F2") + "℃";
                 comboBox_OTDThreshold.Items.Add(result);
             }
             comboBox_OTDThreshold.SelectedIndex = 0;
@@ -507,7 +507,7 @@ namespace BMS_Unified
             {
                 // Code 0 gives 12*512/256 = 24.0; each step adds 0.5625.
                 double ntctemp = 12.0 * (512.0 + 12.0 * i) / 256.0; // 对应图片的负温度系数
-                string result = CaculateTempFromRk(ntctemp).ToString("F2") + "℃";
+                string result = CalculateTempFromRk(ntctemp).ToString("F2") + "℃";
                 comboBox_UTCThreshold.Items.Add(result);
             }
             comboBox_UTCThreshold.SelectedIndex = 0;
@@ -521,7 +521,7 @@ namespace BMS_Unified
                 // Only 91 codes, 0 to 90; code 0 gives 12*582/256 ≈ 27.28 and each step adds
                 // 0.9375.
                 double ntctemp = 12.0 * (582.0 + 20.0 * i) / 256.0; // 对应图片的负温度系数
-                string result = CaculateTempFromRk(ntctemp).ToString("F2") + "℃";
+                string result = CalculateTempFromRk(ntctemp).ToString("F2") + "℃";
                 comboBox_UTDThreshold.Items.Add(result);
             }
             comboBox_UTDThreshold.SelectedIndex = 0;
@@ -708,7 +708,7 @@ namespace BMS_Unified
                 comboBox_ComPort.Enabled = false;
                 textBox_mainmodbusaddr.Enabled = false;
 
-                LoadPannelModbusAddr();
+                LoadPanelModbusAddr();
 
                 try
                 {
@@ -770,7 +770,7 @@ namespace BMS_Unified
         /// than this cannot be held whole.
         /// </summary>
         private byte[] DataReceived_Buff = new byte[512];    //768   512
-        private int DataReceived_Lenth = 0;
+        private int DataReceived_Length = 0;
         // 串口线程追加与界面线程取走/清零 DataReceived_Buff 时互斥
         private readonly object DataReceived_Lock = new object();
         /// <summary>
@@ -786,27 +786,27 @@ namespace BMS_Unified
         /// Takes a snapshot of the received bytes and resets the length to 0 so the next read
         /// starts over; an empty buffer does nothing.
         /// </summary>
-        private void DataReceived_Handdle()
+        private void DataReceived_Handle()
         {
             byte[] buffer = new byte[1000];       //创建长的buffer长度，防止数据大于buffer长度就不处理了
-            if (DataReceived_Lenth == 0)
+            if (DataReceived_Length == 0)
             {
                 return;
             }
             else
             {
-                if (DataReceived_Lenth != 0)
+                if (DataReceived_Length != 0)
                 {
                     // The copy is sized to the exact received length so ProcessRxdData never sees
                     // stale bytes left over from earlier frames. Under the lock no bytes can be
                     // appended between the sizing, the copy and the reset.
                     lock (DataReceived_Lock)
                     {
-                        buffer = new byte[DataReceived_Lenth];
+                        buffer = new byte[DataReceived_Length];
                         try
                         {
-                            Array.Copy(DataReceived_Buff, 0, buffer, 0, DataReceived_Lenth);
-                            DataReceived_Lenth = 0;
+                            Array.Copy(DataReceived_Buff, 0, buffer, 0, DataReceived_Length);
+                            DataReceived_Length = 0;
                         }
                         catch
                         {
@@ -856,23 +856,23 @@ namespace BMS_Unified
                 lock (DataReceived_Lock)
                 {
                     // 若缓冲满则从0开始读，否则续接到已有数据之后
-                    int maxToRead = DataReceived_Buff.Length - DataReceived_Lenth;
+                    int maxToRead = DataReceived_Buff.Length - DataReceived_Length;
                     // When earlier data was never consumed and the buffer is full, it is dropped and
                     // reading restarts at offset 0, so a partial frame held there is lost rather than
                     // overflowing.
                     if (maxToRead <= 0)
                     {
-                        DataReceived_Lenth = 0;
+                        DataReceived_Length = 0;
                         maxToRead = DataReceived_Buff.Length;
                     }
 
-                    // Appends after any bytes not yet handled by DataReceived_Handdle; reading into
-                    // offset DataReceived_Lenth with at most the remaining space keeps the write
+                    // Appends after any bytes not yet handled by DataReceived_Handle; reading into
+                    // offset DataReceived_Length with at most the remaining space keeps the write
                     // inside the 512-byte buffer. SafeRead never blocks, so the lock is held briefly.
-                    read_len = SerialComm.SafeRead(DataReceived_Buff, DataReceived_Lenth, maxToRead);
+                    read_len = SerialComm.SafeRead(DataReceived_Buff, DataReceived_Length, maxToRead);
                     if (read_len > 0)
                     {
-                        DataReceived_Lenth += read_len;
+                        DataReceived_Length += read_len;
                     }
                 }
                 if (read_len > 0)
@@ -913,14 +913,14 @@ namespace BMS_Unified
             }
         }
 
-        private void UpdataComCunterDisplay(uint value)
+        private void UpdateComCounterDisplay(uint value)
         {
             toolStripStatusLabel_SendBytes.Text = value.ToString();
         }
         private void ChangeComReqCntAndNotify(uint newValue)
         {
 
-            UpdataComCunterDisplay(newValue);
+            UpdateComCounterDisplay(newValue);
         }
     }
 }

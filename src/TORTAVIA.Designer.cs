@@ -959,7 +959,7 @@ namespace BMS_Unified
             this.timer_Test = new System.Windows.Forms.Timer(this.components);
             this.iap_panel1 = new System.Windows.Forms.Panel();
             this.iap_comboBox_BaudRate_boot = new System.Windows.Forms.ComboBox();
-            this.iap_comboBox_protocal = new System.Windows.Forms.ComboBox();
+            this.iap_comboBox_protocol = new System.Windows.Forms.ComboBox();
             this.iap_comboBox_markingcode = new System.Windows.Forms.ComboBox();
             this.iap_textBox_version = new System.Windows.Forms.TextBox();
             this.iap_textBox_file = new System.Windows.Forms.TextBox();
@@ -1727,7 +1727,7 @@ namespace BMS_Unified
             this.iap_panel1.Controls.Add(this.iap_label7);
             this.iap_panel1.Controls.Add(this.iap_comboBox_BaudRate_boot);
             this.iap_panel1.Controls.Add(this.iap_label8);
-            this.iap_panel1.Controls.Add(this.iap_comboBox_protocal);
+            this.iap_panel1.Controls.Add(this.iap_comboBox_protocol);
             this.iap_panel1.Controls.Add(this.iap_checkBox_allcheck);
             this.iap_panel1.Controls.Add(this.iap_cb_isdebug);
             this.iap_panel1.Controls.Add(this.iap_button_connect);
@@ -1791,12 +1791,12 @@ namespace BMS_Unified
             this.iap_label8.Name = "iap_label8";
             this.iap_label8.Size = new System.Drawing.Size(41, 12);
             this.iap_label8.Text = "协议：";
-            this.iap_comboBox_protocal.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.iap_comboBox_protocal.FormattingEnabled = true;
-            this.iap_comboBox_protocal.Location = new System.Drawing.Point(645, 52);
-            this.iap_comboBox_protocal.Name = "iap_comboBox_protocal";
-            this.iap_comboBox_protocal.Size = new System.Drawing.Size(100, 20);
-            this.iap_comboBox_protocal.TabIndex = 5;
+            this.iap_comboBox_protocol.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.iap_comboBox_protocol.FormattingEnabled = true;
+            this.iap_comboBox_protocol.Location = new System.Drawing.Point(645, 52);
+            this.iap_comboBox_protocol.Name = "iap_comboBox_protocol";
+            this.iap_comboBox_protocol.Size = new System.Drawing.Size(100, 20);
+            this.iap_comboBox_protocol.TabIndex = 5;
             this.iap_checkBox_allcheck.AutoSize = true;
             this.iap_checkBox_allcheck.Location = new System.Drawing.Point(100, 88);
             this.iap_checkBox_allcheck.Name = "iap_checkBox_allcheck";

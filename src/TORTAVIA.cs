@@ -15,15 +15,15 @@ namespace BMS_Unified
         /// </summary>
         BmsLogic bmsLogic;
         /// <summary>
-        /// Holds the open log file. The field named FileStream below is the StreamWriter over it.
-        /// Keep both names as they are, because other files of this partial class refer to them.
+        /// Holds the file being exported (OTP table, calibration table). exportWriter below is the
+        /// StreamWriter over it.
         /// </summary>
-        FileStream FileSystem;
+        FileStream exportFile;
         /// <summary>
-        /// Writer over the log file. Dispose or flush it before the underlying file, or buffered
+        /// Writer over the export file. Dispose or flush it before the underlying file, or buffered
         /// lines are lost.
         /// </summary>
-        StreamWriter FileStream;
+        StreamWriter exportWriter;
         /// <summary>
         /// A System.Timers.Timer raises Elapsed on a thread-pool thread unless SynchronizingObject
         /// is set. Handlers that touch controls need to marshal to the UI thread.
@@ -41,7 +41,7 @@ namespace BMS_Unified
         /// </summary>
         private const int HOTPLUG_DEBOUNCE_MS = 300;
 
-        // ✅ PC综合版新增：USB热拔插事件处理
+        // USB热拔插事件处理
         private const int WM_DEVICECHANGE = 0x0219;
         /// <summary>
         /// Sent as the wParam of WM_DEVICECHANGE when a device becomes available.
@@ -125,43 +125,15 @@ namespace BMS_Unified
         /// never comes back does not stall the session forever.
         /// </summary>
         private const int IAP_MAX_RECONNECT_ATTEMPTS = 5;
-
-        // 兼容旧调用名
-        private const int BYTE_CNT_MAXLEN = IAP_BYTE_CNT_MAXLEN;
-        /// <summary>
-        /// Alias of IAP_MAX_RECONNECT_ATTEMPTS for older call sites. It must stay tied to that
-        /// constant.
-        /// </summary>
-        private const int MAX_RECONNECT_ATTEMPTS = IAP_MAX_RECONNECT_ATTEMPTS;
-        // IAP 相关消息常量
-        private const int IAP_WM_DEVICECHANGE = 0x0219;
-        /// <summary>
-        /// Same value as DBT_DEVICEARRIVAL.
-        /// </summary>
-        private const int IAP_DBT_DEVICEARRIVAL = 0x8000;
-        /// <summary>
-        /// Same value as DBT_DEVICEREMOVECOMPLETE.
-        /// </summary>
-        private const int IAP_DBT_DEVICEREMOVECOMPLETE = 0x8004;
-        /// <summary>
-        /// Windows message for a right-button press in a window's non-client area. It is used to
-        /// catch right-clicks on the title bar.
-        /// </summary>
-        private const int IAP_WM_NCRBUTTONDOWN = 0x00A4;
-        /// <summary>
-        /// Hit-test code for the caption. WM_NCRBUTTONDOWN carries it in wParam when the click
-        /// lands on the title bar.
-        /// </summary>
-        private const int IAP_HTCAPTION = 0x0002;
         
         // 串口帧错误节流（升级模式噪声过滤）
         private const int SerialFrameErrorWindowMs = 500;          // 统计窗口
         /// <summary>
-        /// Only more than 3 errors inside one window are logged. For example, 4 errors within 500
-        /// ms produce output, while 3 spread over the same time stay silent. This keeps line noise
-        /// during the upgrade from flooding the log.
+        /// Frame errors inside one window that make the port disconnect. For example, 3 errors
+        /// within 500 ms disconnect, while fewer in the same time are only logged. This keeps
+        /// occasional line noise from dropping the link.
         /// </summary>
-        private const int SerialFrameErrorBurstThreshold = 3;      // 窗口内超过该阈值才打印
+        private const int SerialFrameErrorBurstThreshold = 3;      // 窗口内达到该次数才断开
         /// <summary>
         /// After commanding the device to jump to new firmware, upgrade-frame parsing is suspended
         /// for 12 s. Bytes seen while the MCU restarts are discarded, not misread as replies.
@@ -184,17 +156,16 @@ namespace BMS_Unified
         /// </summary>
         private System.Windows.Forms.Timer iap_timer1;
 
-        // IAP 协议常量
+        /// <summary>
+        /// Windows message for a right-button press in a window's non-client area. It is used to
+        /// catch right-clicks on the title bar.
+        /// </summary>
         private const int WM_NCRBUTTONDOWN = 0x00A4;
         /// <summary>
-        /// Duplicates IAP_HTCAPTION.
+        /// Hit-test code for the caption. WM_NCRBUTTONDOWN carries it in wParam when the click
+        /// lands on the title bar.
         /// </summary>
         private const int HTCAPTION = 0x0002;
-        /// <summary>
-        /// Same text as IAP_MODBUS_PROTOCOL. It is compared against the selected protocol name, so
-        /// both must keep the exact same spelling.
-        /// </summary>
-        private const string ModbusProtocol = "MODBUS";
 
         /// <summary>
         /// Records which request is currently outstanding. Replies are matched against this value,
@@ -1188,7 +1159,7 @@ namespace BMS_Unified
         /// <summary>
         /// Upgrade protocol choice, compared against IAP_MODBUS_PROTOCOL.
         /// </summary>
-        private ComboBox iap_comboBox_protocal;
+        private ComboBox iap_comboBox_protocol;
         private ComboBox iap_comboBox_markingcode;
         private TextBox iap_textBox_version;
         /// <summary>
