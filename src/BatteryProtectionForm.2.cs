@@ -871,7 +871,7 @@ namespace BMS_Unified
             this.button_crrt_cal.TabIndex = 193;
             this.button_crrt_cal.Text = "设置";
             this.button_crrt_cal.UseVisualStyleBackColor = true;
-            this.button_crrt_cal.Click += new System.EventHandler(this.button_button_crrt2_cal_Click);
+            this.button_crrt_cal.Click += new System.EventHandler(this.button_crrt_cal_Click);
             // 
             // textBox_crrt2_cal_offset
             // 

@@ -93,7 +93,7 @@ namespace BMS_Unified
         /// <summary>
         /// CRC-16/MODBUS（多项式 0xA001 反射，初值 0xFFFF），发送时低字节在前。
         /// </summary>
-        public ushort DoCRC16(byte[] data, int len)
+        public ushort ModbusCRC16(byte[] data, int len)
         {
             ushort crc = 0xFFFF;
             for (int i = 0; i < len; i++)
@@ -105,11 +105,6 @@ namespace BMS_Unified
                 }
             }
             return crc;
-        }
-
-        public ushort ModbusCRC16(byte[] data, int len)
-        {
-            return DoCRC16(data, len);
         }
 
         public string BytesToHexString(byte[] data)
@@ -176,7 +171,7 @@ namespace BMS_Unified
 
         private int AppendCrc(byte[] txBuf, int len)
         {
-            ushort crc = DoCRC16(txBuf, len);
+            ushort crc = ModbusCRC16(txBuf, len);
             txBuf[len] = (byte)crc;
             txBuf[len + 1] = (byte)(crc >> 8);
             return len + 2;

@@ -310,7 +310,7 @@ namespace BMS_Unified
                     // The CRC covers the address, function code, byte-count byte and the data, so
                     // its length is the byte count plus 3. A short frame throws IndexOutOfRange
                     // here, and the catch drops it.
-                    crc_Calc = bmsLogic.DoCRC16(buffer, buffer[2] + 3);
+                    crc_Calc = bmsLogic.ModbusCRC16(buffer, buffer[2] + 3);
                     // Read replies carry the CRC low byte first: the low byte sits right after the
                     // data at buffer[2] + 3 and the high byte follows at buffer[2] + 4.
                     crc_Recv = (ushort)((buffer[buffer[2] + 4] << 8) + buffer[buffer[2] + 3]);
@@ -386,7 +386,7 @@ namespace BMS_Unified
                             bmsData.UI_PackInfoBuffer[i] = buffer[3 + i];
                         }
                         if (bmsData.TabPageNumber == 0) PollingToUIBmsInfo();
-                        else if (bmsData.TabPageNumber == 2) PolliungToUIBmsCalGrid();
+                        else if (bmsData.TabPageNumber == 2) PollingToUIBmsCalGrid();
                     }
                     else if (bmsData.Gus_StartRegAddr == bmsData.Gus_RegAddrBmsConfig)
                     {
@@ -494,7 +494,7 @@ namespace BMS_Unified
                         }
                         rtb_gaugeresult.Text = bmsLogic.BytesToHexString(SN);
                     }
-                    else if (bmsData.Gus_StartRegAddr == 0x1200)//soft cal table
+                    else if (bmsData.Gus_StartRegAddr == bmsData.Gus_RegAddrBmsCalibration)//soft cal table
                     {
                         // Calibration rows hold four registers each: two paired values and two
                         // more paired values, with their differences in columns 3 and 6. Row 0 is
@@ -538,167 +538,167 @@ namespace BMS_Unified
                         caplib.DataHandle(buffer);
                         dataGridView_Capacity.Rows.Clear();
                         dataGridView_Capacity.Rows.Add();
-                        ushort CapcaityTemp;
+                        ushort capacityTemp;
                         int j = 0;
-                        CapcaityTemp = caplib.CapacityNow;
+                        capacityTemp = caplib.CapacityNow;
                         // The label shows j + 0xC100 as the register address, so the rows must
                         // stay in the same order as the fields in the reply.
                         dataGridView_Capacity.Rows[j].Cells[0].Value = "CapacityNow(" + (j + 0xc100).ToString("X4") + ")";
-                        dataGridView_Capacity.Rows[j].Cells[1].Value = CapcaityTemp.ToString("X4");
-                        dataGridView_Capacity.Rows[j].Cells[2].Value = CapcaityTemp.ToString();
-                        dataGridView_Capacity.Rows[j].Cells[3].Value = (CapcaityTemp / 10.0f).ToString("F1");
+                        dataGridView_Capacity.Rows[j].Cells[1].Value = capacityTemp.ToString("X4");
+                        dataGridView_Capacity.Rows[j].Cells[2].Value = capacityTemp.ToString();
+                        dataGridView_Capacity.Rows[j].Cells[3].Value = (capacityTemp / 10.0f).ToString("F1");
 
                         dataGridView_Capacity.Rows.Add();
                         j++;
-                        CapcaityTemp = caplib.CapacityDisplay;
+                        capacityTemp = caplib.CapacityDisplay;
                         dataGridView_Capacity.Rows[j].Cells[0].Value = "CapacityDisplay(" + (j + 0xc100).ToString("X4") + ")";
-                        dataGridView_Capacity.Rows[j].Cells[1].Value = CapcaityTemp.ToString("X4");
-                        dataGridView_Capacity.Rows[j].Cells[2].Value = CapcaityTemp.ToString();
-                        dataGridView_Capacity.Rows[j].Cells[3].Value = (CapcaityTemp / 10.0f).ToString("F1");
+                        dataGridView_Capacity.Rows[j].Cells[1].Value = capacityTemp.ToString("X4");
+                        dataGridView_Capacity.Rows[j].Cells[2].Value = capacityTemp.ToString();
+                        dataGridView_Capacity.Rows[j].Cells[3].Value = (capacityTemp / 10.0f).ToString("F1");
 
                         dataGridView_Capacity.Rows.Add();
                         j++;
-                        CapcaityTemp = caplib.CapacityFull25;
+                        capacityTemp = caplib.CapacityFull25;
                         dataGridView_Capacity.Rows[j].Cells[0].Value = "CapacityFull25(" + (j + 0xc100).ToString("X4") + ")";
-                        dataGridView_Capacity.Rows[j].Cells[1].Value = CapcaityTemp.ToString("X4");
-                        dataGridView_Capacity.Rows[j].Cells[2].Value = CapcaityTemp.ToString();
-                        dataGridView_Capacity.Rows[j].Cells[3].Value = (CapcaityTemp / 10.0f).ToString("F1");
+                        dataGridView_Capacity.Rows[j].Cells[1].Value = capacityTemp.ToString("X4");
+                        dataGridView_Capacity.Rows[j].Cells[2].Value = capacityTemp.ToString();
+                        dataGridView_Capacity.Rows[j].Cells[3].Value = (capacityTemp / 10.0f).ToString("F1");
 
                         dataGridView_Capacity.Rows.Add();
                         j++;
-                        CapcaityTemp = caplib.CapacityFull_K;
+                        capacityTemp = caplib.CapacityFull_K;
                         dataGridView_Capacity.Rows[j].Cells[0].Value = "CapacityFull_K(" + (j + 0xc100).ToString("X4") + ")";
-                        dataGridView_Capacity.Rows[j].Cells[1].Value = CapcaityTemp.ToString("X4");
-                        dataGridView_Capacity.Rows[j].Cells[2].Value = CapcaityTemp.ToString();
-                        dataGridView_Capacity.Rows[j].Cells[3].Value = (CapcaityTemp / 10.0f).ToString("F1");
+                        dataGridView_Capacity.Rows[j].Cells[1].Value = capacityTemp.ToString("X4");
+                        dataGridView_Capacity.Rows[j].Cells[2].Value = capacityTemp.ToString();
+                        dataGridView_Capacity.Rows[j].Cells[3].Value = (capacityTemp / 10.0f).ToString("F1");
 
                         dataGridView_Capacity.Rows.Add();
                         j++;
-                        CapcaityTemp =caplib.Current_K;
+                        capacityTemp =caplib.Current_K;
                         dataGridView_Capacity.Rows[j].Cells[0].Value = "Current_K(" + (j + 0xc100).ToString("X4") + ")";
-                        dataGridView_Capacity.Rows[j].Cells[1].Value = CapcaityTemp.ToString("X4");
-                        dataGridView_Capacity.Rows[j].Cells[2].Value = CapcaityTemp.ToString();
-                        dataGridView_Capacity.Rows[j].Cells[3].Value = (CapcaityTemp / 100.0f).ToString("F2");
+                        dataGridView_Capacity.Rows[j].Cells[1].Value = capacityTemp.ToString("X4");
+                        dataGridView_Capacity.Rows[j].Cells[2].Value = capacityTemp.ToString();
+                        dataGridView_Capacity.Rows[j].Cells[3].Value = (capacityTemp / 100.0f).ToString("F2");
 
 
                         dataGridView_Capacity.Rows.Add();
                         j++;
-                        CapcaityTemp = caplib.Capacity_CSGLearn;
+                        capacityTemp = caplib.Capacity_CSGLearn;
                         dataGridView_Capacity.Rows[j].Cells[0].Value = "Capacity_CSGLearn(" + (j + 0xc100).ToString("X4") + ")";
-                        dataGridView_Capacity.Rows[j].Cells[1].Value = CapcaityTemp.ToString("X4");
-                        dataGridView_Capacity.Rows[j].Cells[2].Value = CapcaityTemp.ToString();
-                        dataGridView_Capacity.Rows[j].Cells[3].Value = (CapcaityTemp / 10.0f).ToString("F1");
+                        dataGridView_Capacity.Rows[j].Cells[1].Value = capacityTemp.ToString("X4");
+                        dataGridView_Capacity.Rows[j].Cells[2].Value = capacityTemp.ToString();
+                        dataGridView_Capacity.Rows[j].Cells[3].Value = (capacityTemp / 10.0f).ToString("F1");
 
                         dataGridView_Capacity.Rows.Add();
                         j++;
-                        CapcaityTemp = caplib.Capacity_DSGLearn;
+                        capacityTemp = caplib.Capacity_DSGLearn;
                         dataGridView_Capacity.Rows[j].Cells[0].Value = "Capacity_DSGLearn(" + (j + 0xc100).ToString("X4") + ")";
-                        dataGridView_Capacity.Rows[j].Cells[1].Value = CapcaityTemp.ToString("X4");
-                        dataGridView_Capacity.Rows[j].Cells[2].Value = CapcaityTemp.ToString();
-                        dataGridView_Capacity.Rows[j].Cells[3].Value = (CapcaityTemp / 10.0f).ToString("F1");
+                        dataGridView_Capacity.Rows[j].Cells[1].Value = capacityTemp.ToString("X4");
+                        dataGridView_Capacity.Rows[j].Cells[2].Value = capacityTemp.ToString();
+                        dataGridView_Capacity.Rows[j].Cells[3].Value = (capacityTemp / 10.0f).ToString("F1");
 
                         dataGridView_Capacity.Rows.Add();
                         j++;
-                        CapcaityTemp = caplib.Time2Full;
+                        capacityTemp = caplib.Time2Full;
                         dataGridView_Capacity.Rows[j].Cells[0].Value = "Time2Full(" + (j + 0xc100).ToString("X4") + ")";
-                        dataGridView_Capacity.Rows[j].Cells[1].Value = CapcaityTemp.ToString("X4");
-                        dataGridView_Capacity.Rows[j].Cells[2].Value = CapcaityTemp.ToString();
-                        dataGridView_Capacity.Rows[j].Cells[3].Value = CapcaityTemp.ToString();
+                        dataGridView_Capacity.Rows[j].Cells[1].Value = capacityTemp.ToString("X4");
+                        dataGridView_Capacity.Rows[j].Cells[2].Value = capacityTemp.ToString();
+                        dataGridView_Capacity.Rows[j].Cells[3].Value = capacityTemp.ToString();
 
                         dataGridView_Capacity.Rows.Add();
                         j++;
-                        CapcaityTemp = caplib.Time2Empty;
+                        capacityTemp = caplib.Time2Empty;
                         dataGridView_Capacity.Rows[j].Cells[0].Value = "Time2Empty(" + (j + 0xc100).ToString("X4") + ")";
-                        dataGridView_Capacity.Rows[j].Cells[1].Value = CapcaityTemp.ToString("X4");
-                        dataGridView_Capacity.Rows[j].Cells[2].Value = CapcaityTemp.ToString();
-                        dataGridView_Capacity.Rows[j].Cells[3].Value = CapcaityTemp.ToString();
+                        dataGridView_Capacity.Rows[j].Cells[1].Value = capacityTemp.ToString("X4");
+                        dataGridView_Capacity.Rows[j].Cells[2].Value = capacityTemp.ToString();
+                        dataGridView_Capacity.Rows[j].Cells[3].Value = capacityTemp.ToString();
 
                         // Here j is incremented before Rows.Add, unlike the other entries. The
                         // result is the same because the new row index still equals j.
                         j++;
                         dataGridView_Capacity.Rows.Add();
-                        CapcaityTemp = caplib.ModFlg;
+                        capacityTemp = caplib.ModFlg;
                         dataGridView_Capacity.Rows[j].Cells[0].Value = "ModFlg(" + (j + 0xc100).ToString("X4") + ")";
-                        dataGridView_Capacity.Rows[j].Cells[1].Value = CapcaityTemp.ToString("X4");
-                        dataGridView_Capacity.Rows[j].Cells[2].Value = CapcaityTemp.ToString();
-                        dataGridView_Capacity.Rows[j].Cells[3].Value = Convert.ToString((int)CapcaityTemp,2);
+                        dataGridView_Capacity.Rows[j].Cells[1].Value = capacityTemp.ToString("X4");
+                        dataGridView_Capacity.Rows[j].Cells[2].Value = capacityTemp.ToString();
+                        dataGridView_Capacity.Rows[j].Cells[3].Value = Convert.ToString((int)capacityTemp,2);
 
 
                         dataGridView_Capacity.Rows.Add();
                         j++;
-                        CapcaityTemp = caplib.Mod100;
+                        capacityTemp = caplib.Mod100;
                         dataGridView_Capacity.Rows[j].Cells[0].Value = "Mod100(" + (j + 0xc100).ToString("X4") + ")";
-                        dataGridView_Capacity.Rows[j].Cells[1].Value = CapcaityTemp.ToString("X4");
-                        dataGridView_Capacity.Rows[j].Cells[2].Value = CapcaityTemp.ToString();
-                        dataGridView_Capacity.Rows[j].Cells[3].Value = Convert.ToString((int)CapcaityTemp, 2);
+                        dataGridView_Capacity.Rows[j].Cells[1].Value = capacityTemp.ToString("X4");
+                        dataGridView_Capacity.Rows[j].Cells[2].Value = capacityTemp.ToString();
+                        dataGridView_Capacity.Rows[j].Cells[3].Value = Convert.ToString((int)capacityTemp, 2);
 
                         dataGridView_Capacity.Rows.Add();
                         j++;
-                        CapcaityTemp = caplib.PackVolt;
+                        capacityTemp = caplib.PackVolt;
                         dataGridView_Capacity.Rows[j].Cells[0].Value = "PackVolt(" + (j + 0xc100).ToString("X4") + ")";
-                        dataGridView_Capacity.Rows[j].Cells[1].Value = CapcaityTemp.ToString("X4");
-                        dataGridView_Capacity.Rows[j].Cells[2].Value = CapcaityTemp.ToString();
-                        dataGridView_Capacity.Rows[j].Cells[3].Value = (CapcaityTemp / 10.0f).ToString("F1");
+                        dataGridView_Capacity.Rows[j].Cells[1].Value = capacityTemp.ToString("X4");
+                        dataGridView_Capacity.Rows[j].Cells[2].Value = capacityTemp.ToString();
+                        dataGridView_Capacity.Rows[j].Cells[3].Value = (capacityTemp / 10.0f).ToString("F1");
 
                         dataGridView_Capacity.Rows.Add();
                         j++;
-                        CapcaityTemp = caplib.VoltMax;
+                        capacityTemp = caplib.VoltMax;
                         dataGridView_Capacity.Rows[j].Cells[0].Value = "VoltMax(" + (j + 0xc100).ToString("X4") + ")";
-                        dataGridView_Capacity.Rows[j].Cells[1].Value = CapcaityTemp.ToString("X4");
-                        dataGridView_Capacity.Rows[j].Cells[2].Value = CapcaityTemp.ToString();
-                        dataGridView_Capacity.Rows[j].Cells[3].Value = CapcaityTemp.ToString();
+                        dataGridView_Capacity.Rows[j].Cells[1].Value = capacityTemp.ToString("X4");
+                        dataGridView_Capacity.Rows[j].Cells[2].Value = capacityTemp.ToString();
+                        dataGridView_Capacity.Rows[j].Cells[3].Value = capacityTemp.ToString();
 
                         dataGridView_Capacity.Rows.Add();
                         j++;
-                        CapcaityTemp = caplib.VoltMin;
+                        capacityTemp = caplib.VoltMin;
                         dataGridView_Capacity.Rows[j].Cells[0].Value = "VoltMin(" + (j + 0xc100).ToString("X4") + ")";
-                        dataGridView_Capacity.Rows[j].Cells[1].Value = CapcaityTemp.ToString("X4");
-                        dataGridView_Capacity.Rows[j].Cells[2].Value = CapcaityTemp.ToString();
-                        dataGridView_Capacity.Rows[j].Cells[3].Value = CapcaityTemp.ToString();
+                        dataGridView_Capacity.Rows[j].Cells[1].Value = capacityTemp.ToString("X4");
+                        dataGridView_Capacity.Rows[j].Cells[2].Value = capacityTemp.ToString();
+                        dataGridView_Capacity.Rows[j].Cells[3].Value = capacityTemp.ToString();
 
                         dataGridView_Capacity.Rows.Add();
                         j++;
-                        CapcaityTemp = caplib.TempMax;
+                        capacityTemp = caplib.TempMax;
                         dataGridView_Capacity.Rows[j].Cells[0].Value = "TempMax(" + (j + 0xc100).ToString("X4") + ")";
-                        dataGridView_Capacity.Rows[j].Cells[1].Value = CapcaityTemp.ToString("X4");
-                        dataGridView_Capacity.Rows[j].Cells[2].Value = CapcaityTemp.ToString();
+                        dataGridView_Capacity.Rows[j].Cells[1].Value = capacityTemp.ToString("X4");
+                        dataGridView_Capacity.Rows[j].Cells[2].Value = capacityTemp.ToString();
                         // Temperatures are stored with a +40 offset, so a raw 65 shows as 25.
-                        dataGridView_Capacity.Rows[j].Cells[3].Value = (CapcaityTemp - 40).ToString();
+                        dataGridView_Capacity.Rows[j].Cells[3].Value = (capacityTemp - 40).ToString();
 
                         dataGridView_Capacity.Rows.Add();
                         j++;
-                        CapcaityTemp = caplib.TempMin;
+                        capacityTemp = caplib.TempMin;
                         dataGridView_Capacity.Rows[j].Cells[0].Value = "TempMin(" + (j + 0xc100).ToString("X4") + ")";
-                        dataGridView_Capacity.Rows[j].Cells[1].Value = CapcaityTemp.ToString("X4");
-                        dataGridView_Capacity.Rows[j].Cells[2].Value = CapcaityTemp.ToString();
-                        dataGridView_Capacity.Rows[j].Cells[3].Value = (CapcaityTemp - 40).ToString();
+                        dataGridView_Capacity.Rows[j].Cells[1].Value = capacityTemp.ToString("X4");
+                        dataGridView_Capacity.Rows[j].Cells[2].Value = capacityTemp.ToString();
+                        dataGridView_Capacity.Rows[j].Cells[3].Value = (capacityTemp - 40).ToString();
 
-                        short capcaityTEMP;
+                        short signedCapacityTemp;
                         dataGridView_Capacity.Rows.Add();
                         j++;
                         // Current is signed, so a discharge value such as 0xFF9C shows as -100 and
                         // as -1.00 after scaling by 1/100.
-                        capcaityTEMP = caplib.current;
+                        signedCapacityTemp = caplib.current;
                         dataGridView_Capacity.Rows[j].Cells[0].Value = "Current(" + (j + 0xc100).ToString("X4") + ")";
-                        dataGridView_Capacity.Rows[j].Cells[1].Value = capcaityTEMP.ToString("X4");
-                        dataGridView_Capacity.Rows[j].Cells[2].Value = capcaityTEMP.ToString();
-                        dataGridView_Capacity.Rows[j].Cells[3].Value = (capcaityTEMP / 100.0f).ToString("F2");
+                        dataGridView_Capacity.Rows[j].Cells[1].Value = signedCapacityTemp.ToString("X4");
+                        dataGridView_Capacity.Rows[j].Cells[2].Value = signedCapacityTemp.ToString();
+                        dataGridView_Capacity.Rows[j].Cells[3].Value = (signedCapacityTemp / 100.0f).ToString("F2");
 
                         dataGridView_Capacity.Rows.Add();
                         j++;
-                        CapcaityTemp = caplib.RSOC;
+                        capacityTemp = caplib.RSOC;
                         dataGridView_Capacity.Rows[j].Cells[0].Value = "RSOC(" + (j + 0xc100).ToString("X4") + ")";
-                        dataGridView_Capacity.Rows[j].Cells[1].Value = CapcaityTemp.ToString("X4");
-                        dataGridView_Capacity.Rows[j].Cells[2].Value = CapcaityTemp.ToString();
-                        dataGridView_Capacity.Rows[j].Cells[3].Value = (CapcaityTemp / 100.0f).ToString("F2");
+                        dataGridView_Capacity.Rows[j].Cells[1].Value = capacityTemp.ToString("X4");
+                        dataGridView_Capacity.Rows[j].Cells[2].Value = capacityTemp.ToString();
+                        dataGridView_Capacity.Rows[j].Cells[3].Value = (capacityTemp / 100.0f).ToString("F2");
 
                         dataGridView_Capacity.Rows.Add();
                         j++;
-                        CapcaityTemp = caplib.DSOC;
+                        capacityTemp = caplib.DSOC;
                         dataGridView_Capacity.Rows[j].Cells[0].Value = "DSOC(" + (j + 0xc100).ToString("X4") + ")";
-                        dataGridView_Capacity.Rows[j].Cells[1].Value = CapcaityTemp.ToString("X4");
-                        dataGridView_Capacity.Rows[j].Cells[2].Value = CapcaityTemp.ToString();
-                        dataGridView_Capacity.Rows[j].Cells[3].Value = (CapcaityTemp / 100.0f).ToString("F2");
+                        dataGridView_Capacity.Rows[j].Cells[1].Value = capacityTemp.ToString("X4");
+                        dataGridView_Capacity.Rows[j].Cells[2].Value = capacityTemp.ToString();
+                        dataGridView_Capacity.Rows[j].Cells[3].Value = (capacityTemp / 100.0f).ToString("F2");
 
                         // The CSV columns follow the grid rows in order. The title must change
                         // whenever a row is added or reordered.
@@ -728,7 +728,7 @@ namespace BMS_Unified
                 // A write reply has a fixed length: 6 bytes, then the CRC with its low byte first
                 // at index 6. Unlike the read path, a short buffer here throws instead of being
                 // caught.
-                crc_Calc = bmsLogic.DoCRC16(buffer, 6);
+                crc_Calc = bmsLogic.ModbusCRC16(buffer, 6);
                 crc_Recv = (ushort)((buffer[7] << 8) + buffer[6]);
                 if (crc_Calc == crc_Recv)
                 {
@@ -744,7 +744,7 @@ namespace BMS_Unified
         public void HostPolling(ushort RegAddrFirst, ushort Regcount)
         {
             // Only builds the read frame into TxBuf and stores its length. Nothing is sent here.
-            bmsData.HostPollingDatalenth = (byte)bmsLogic.BuildModbusReadRequest(bmsData.BMS_Addr, bmsData.HostPollingFunctionCode, RegAddrFirst, Regcount, bmsData.TxBuf);
+            bmsData.HostPollingDataLength = (byte)bmsLogic.BuildModbusReadRequest(bmsData.BMS_Addr, bmsData.HostPollingFunctionCode, RegAddrFirst, Regcount, bmsData.TxBuf);
         }
         #endregion
     }

@@ -4,10 +4,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Reflection;
 using System.Drawing.Drawing2D;
-using System.Media;
-using System.Net.Sockets;
-using System.Data.SqlClient;
-using System.Xml;//导入xml类
 
 namespace BMS_Unified
 {
@@ -35,7 +31,7 @@ namespace BMS_Unified
             {
                 // The request counter only advances when the write succeeded, so it counts frames
                 // actually sent.
-                if (SerialComm_Write(bmsData.TxBuf, bmsData.HostPollingDatalenth))
+                if (SerialComm_Write(bmsData.TxBuf, bmsData.HostPollingDataLength))
                 {
                     bmsData.ComReqCnt++;
                     ChangeComReqCntAndNotify(bmsData.ComReqCnt);
@@ -82,13 +78,13 @@ namespace BMS_Unified
             }
             // The frame length is cast to a byte, so a frame over 255 bytes would be truncated.
             // The largest block sent here is 18 registers, which is 36 data bytes.
-            bmsData.HostPollingDatalenth = (byte)bmsLogic.BuildModbusWriteRequest(
+            bmsData.HostPollingDataLength = (byte)bmsLogic.BuildModbusWriteRequest(
                                     bmsData.BMS_Addr, bmsData.HostSettingFunctionCode,
                                     RegAddrFirst, Regcount, SettingBuffer,
                                     bmsData.TxBuf);
             if (SerialComm.IsOpen)
             {
-                SerialComm_Write(bmsData.TxBuf, bmsData.HostPollingDatalenth);
+                SerialComm_Write(bmsData.TxBuf, bmsData.HostPollingDataLength);
             }
             timer_DataReceived_Check.Interval = SerialFrameErrorWindowMs;
             // The setting timeout is set 100 ms longer than the receive-check window, so the

@@ -13,7 +13,7 @@ namespace BMS_Unified
         /// Sends a current calibration as three 16-bit registers starting at address 97: a 4-byte
         /// float gain followed by a 2-byte signed offset, six bytes in all.
         /// </summary>
-        private void button_button_crrt2_cal_Click(object sender, EventArgs e)
+        private void button_crrt_cal_Click(object sender, EventArgs e)
         {
             bmsData.Gus_InquireRegCounts = 3;
             var buf= new byte[bmsData.Gus_InquireRegCounts * 2];

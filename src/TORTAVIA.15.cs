@@ -887,7 +887,7 @@ namespace BMS_Unified
                 else if (tag == "tabPage_SoftCal")
                 {
                     // 校准界面，立即加载电压和电流的校准系数
-                    this.BeginInvoke(new Action(() => HostGetting(0x1200, 72)));
+                    this.BeginInvoke(new Action(() => HostGetting(bmsData.Gus_RegAddrBmsCalibration, 72)));
                 }
                 else if (tag == "tabPage_AFE")
                 {

@@ -378,10 +378,10 @@ namespace BMS_Unified
                 int i = 0;
                 while (i < byteArray.Length)
                 {
-                    byte homr = byteArray[i];
-                    byte hodr = byteArray[i + 1];
-                    byteArray[i] = hodr;
-                    byteArray[i + 1] = homr;//交换高低字节顺序
+                    byte firstByte = byteArray[i];
+                    byte secondByte = byteArray[i + 1];
+                    byteArray[i] = secondByte;
+                    byteArray[i + 1] = firstByte;//交换高低字节顺序
                     i += 2;
                 }
                 bmsData.Gus_InquireRegCounts = (ushort)(byteArray.Length / 2);
@@ -413,10 +413,10 @@ namespace BMS_Unified
                 int i = 0;
                 while (i < byteArray.Length)
                 {
-                    byte homr = byteArray[i];
-                    byte hodr = byteArray[i + 1];
-                    byteArray[i] = hodr;
-                    byteArray[i + 1] = homr;//交换高低字节顺序
+                    byte firstByte = byteArray[i];
+                    byte secondByte = byteArray[i + 1];
+                    byteArray[i] = secondByte;
+                    byteArray[i + 1] = firstByte;//交换高低字节顺序
                     i += 2;
                 }
                 bmsData.Gus_InquireRegCounts = (ushort)(byteArray.Length / 2);
@@ -656,7 +656,7 @@ namespace BMS_Unified
 
         private void button_ReadCal_Click(object sender, EventArgs e)
         {
-            HostGetting(0x1200, 72);
+            HostGetting(bmsData.Gus_RegAddrBmsCalibration, 72);
         }
 
         private void button_reset_Click(object sender, EventArgs e)

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -29,7 +28,7 @@ namespace BMS_Unified
 
             ushort tmpword;
             short tempword;
-            uint tmpdwrod;
+            uint tmpdword;
             int value;
             //Battery Volatge;
             tmpword = (ushort)((bmsData.UI_PackInfoBuffer[ptotal] << 8) + bmsData.UI_PackInfoBuffer[ptotal + 1]);
@@ -39,11 +38,11 @@ namespace BMS_Unified
             temps += "," + strVpack;
 
             //Bms Current;
-            tmpdwrod = (((uint)bmsData.UI_PackInfoBuffer[ptotal]) << 24) + (((uint)bmsData.UI_PackInfoBuffer[ptotal + 1]) << 16)
+            tmpdword = (((uint)bmsData.UI_PackInfoBuffer[ptotal]) << 24) + (((uint)bmsData.UI_PackInfoBuffer[ptotal + 1]) << 16)
                     + (((uint)bmsData.UI_PackInfoBuffer[ptotal + 2]) << 8) + ((uint)bmsData.UI_PackInfoBuffer[ptotal + 3]);
             // Same signed reinterpretation as the counters below: 0xFFFFFC18 gives -1000, shown as
             // -1.000A, so discharge reads as negative current.
-            value = (int)tmpdwrod;
+            value = (int)tmpdword;
             string strCurrent = ((float)value / 1000).ToString("f3");
             textBox_bmsCrrt.Text = strCurrent + "A";
             ptotal += 4;
@@ -88,20 +87,20 @@ namespace BMS_Unified
         temps += "," + strCounter;
 
         //Charge Wh Count;
-        tmpdwrod = ((uint)bmsData.UI_PackInfoBuffer[ptotal] << 24) + ((uint)bmsData.UI_PackInfoBuffer[ptotal + 1] << 16)
+        tmpdword = ((uint)bmsData.UI_PackInfoBuffer[ptotal] << 24) + ((uint)bmsData.UI_PackInfoBuffer[ptotal + 1] << 16)
                 + ((uint)bmsData.UI_PackInfoBuffer[ptotal + 2] << 8) + bmsData.UI_PackInfoBuffer[ptotal + 3];
         // Reinterpreting the 32 assembled bits as int makes a top bit of 1 read as negative, e.g.
         // 0xFFFFFFF6 becomes -10 and shows as -1.0.
-        value = (int)tmpdwrod; //array must convert to int , then negtive value will convert to correct;
-        string totalChagne = (value * 0.1).ToString("F1");
-        textBox_totalChargeWh.Text = totalChagne + "AH";
+        value = (int)tmpdword; //array must convert to int , then negtive value will convert to correct;
+        string totalCharge = (value * 0.1).ToString("F1");
+        textBox_totalChargeWh.Text = totalCharge + "AH";
         ptotal += 4;
-        temps += "," + totalChagne;
+        temps += "," + totalCharge;
 
         //Discharge Wh Count;
-        tmpdwrod = ((uint)bmsData.UI_PackInfoBuffer[ptotal] << 24) + ((uint)bmsData.UI_PackInfoBuffer[ptotal + 1] << 16)
+        tmpdword = ((uint)bmsData.UI_PackInfoBuffer[ptotal] << 24) + ((uint)bmsData.UI_PackInfoBuffer[ptotal + 1] << 16)
                 + ((uint)bmsData.UI_PackInfoBuffer[ptotal + 2] << 8) + bmsData.UI_PackInfoBuffer[ptotal + 3];
-        value = (int)tmpdwrod;
+        value = (int)tmpdword;
         string totalDischarge = (value * 0.1).ToString("F1");
         textBox_totalDischargeWh.Text = totalDischarge + "AH";
         ptotal += 4;
@@ -122,7 +121,7 @@ namespace BMS_Unified
         bool[] bit = new bool[16];
         for (int i = 0; i < 16; i++)
         {
-            bit[i] = (tmpword & 1) == 1 ? true : false;
+            bit[i] = (tmpword & 1) == 1;
             tmpword >>= 1;
         }
 
@@ -168,7 +167,7 @@ namespace BMS_Unified
 
         for (int i = 0; i < 16; i++)
         {
-            bit[i] = (tmpword & 1) == 1 ? true : false;
+            bit[i] = (tmpword & 1) == 1;
             tmpword >>= 1;
         }
         cb_lv2status_ovb.Checked = bit[0];
@@ -213,7 +212,7 @@ namespace BMS_Unified
         // used for this group.
         for (int i = 0; i < 13; i++)
         {
-            bit[i] = (tmpword & 1) == 1 ? true : false;
+            bit[i] = (tmpword & 1) == 1;
             tmpword >>= 1;
         }
         cb_lv3status_chgmoserr.Checked = bit[0];
@@ -251,7 +250,7 @@ namespace BMS_Unified
         // shown.
         for (int i = 0; i < 14; i++)
         {
-            bit[i] = (tmpword & 1) == 1 ? true : false;
+            bit[i] = (tmpword & 1) == 1;
             tmpword >>= 1;
         }
         cb_sysstatus_chgmos.Checked = bit[0];
@@ -312,7 +311,7 @@ namespace BMS_Unified
         string strtv1 = ((float)tempword * 0.1).ToString("F1");
         textBox_tv1.Text = strtv1 + "℃";
 
-        /* use this function to refreash the tempmax value and temnmin value*/
+        /* use this function to refresh the tempmax value and temnmin value*/
         if (!(bmsData.TempsCount < 2))
         {
             if (tempword > tempMax)
@@ -484,7 +483,7 @@ namespace BMS_Unified
         // numbers are 1-based.
         ushort minc = 65535;
         ushort mincn = 0;
-        ushort detlcell = 0;
+        ushort cellNumber = 0;
         string[] cellshow = new string[34];
         // Each cell advances the cursor by 2, so the buffer must hold 2 bytes per counted cell
         // after the cell count.
@@ -495,18 +494,18 @@ namespace BMS_Unified
             cellshow[i] = ((float)tmpword * 0.1).ToString("F1");
             bmsData.CellVoltage[i] = tmpword;
             ptotal += 2;
-            detlcell++;
+            cellNumber++;
             // Strict comparisons keep the first cell on ties, so equal voltages report the lowest
             // cell number.
             if (tmpword > maxc)
             {
                 maxc = tmpword;
-                maxcn = detlcell;
+                maxcn = cellNumber;
             }
             if (tmpword < minc)
             {
                 minc = tmpword;
-                mincn = detlcell;
+                mincn = cellNumber;
             }
             temps += "," + cellshow[i];
 
@@ -528,7 +527,7 @@ namespace BMS_Unified
         // bit marks that cell as balancing.
         for (int i = 0; i < bmsData.CellsCount; i++)
         {
-            cbnoempty[i] = ((cbstatus & 1) == 1) ? true : false;
+            cbnoempty[i] = (cbstatus & 1) == 1;
             cbstatus >>= 1;
         }
 
@@ -585,7 +584,7 @@ namespace BMS_Unified
             chart1.Invalidate();
         }
 
-        public void PolliungToUIBmsCalGrid()
+        public void PollingToUIBmsCalGrid()
         {
             // The first poll after a tab change is skipped and the flag cleared, so the next poll
             // fills the grid.
@@ -598,7 +597,7 @@ namespace BMS_Unified
             ushort regstart;
             ushort cali1 = 1;
             ushort cali2 = 2;
-            ushort eccali = 3;
+            ushort diffColumn = 3;
 
             // The second checkbox moves reads, reference and error into columns 4 to 6 instead of
             // 1 to 3.
@@ -606,10 +605,10 @@ namespace BMS_Unified
             {
                 cali1 = 4;
                 cali2 = 5;
-                eccali = 6;
+                diffColumn = 6;
             }
 
-            /* refash bms data */
+            /* refresh bms data */
             regstart = 0;
             readdata = (ushort)((bmsData.UI_PackInfoBuffer[regstart] << 8) + bmsData.UI_PackInfoBuffer[regstart + 1]);
             // Row 0 is pack voltage in 0.01 V units, e.g. 5012 shows as 50.12.
@@ -619,7 +618,7 @@ namespace BMS_Unified
             // reference just leaves the error cell unchanged.
             string readstr = gridSoftCal.Rows[0].Cells[cali1].Value.ToString();
             if (double.TryParse(readstr, out readval))
-                gridSoftCal.Rows[0].Cells[eccali].Value = (readdata * 0.01f - readval).ToString("F2");
+                gridSoftCal.Rows[0].Cells[diffColumn].Value = (readdata * 0.01f - readval).ToString("F2");
 
             // Cell voltages start at byte offset 56 and fill rows 1 to 32 at 2 bytes each, so the
             // buffer must reach offset 120.
@@ -631,11 +630,11 @@ namespace BMS_Unified
 
                 readstr = gridSoftCal.Rows[i].Cells[cali1].Value.ToString();
                 if (double.TryParse(readstr, out readval))
-                    gridSoftCal.Rows[i].Cells[eccali].Value = (readdata * 0.1f - readval).ToString("F1");
+                    gridSoftCal.Rows[i].Cells[diffColumn].Value = (readdata * 0.1f - readval).ToString("F1");
                 regstart += 2;
             }
 
-            /*refash bms data end */
+            /*refresh bms data end */
         }
 
         public void PollingToOtpGrid()

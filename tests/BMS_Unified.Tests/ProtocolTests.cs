@@ -29,7 +29,7 @@ namespace BMS_Unified.Tests
             int len = logic.BuildModbusWriteRequest(0x0F, 0x10, 0x1806, 1, new byte[] { 0x00, 0x01 }, tx);
             Assert.Equal(11, len);
             Assert.Equal(new byte[] { 0x0F, 0x10, 0x18, 0x06, 0x00, 0x01, 0x02, 0x00, 0x01 }, tx.AsSpanPrefix(9));
-            ushort crc = logic.DoCRC16(tx, 9);
+            ushort crc = logic.ModbusCRC16(tx, 9);
             Assert.Equal((byte)crc, tx[9]);
             Assert.Equal((byte)(crc >> 8), tx[10]);
             // 帧连同 CRC 一起再算一遍结果为 0
