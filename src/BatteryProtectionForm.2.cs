@@ -1,11 +1,7 @@
 using System;
 using System.Windows.Forms;
-using System.Net.Sockets;
 using System.Drawing;
-using System.ComponentModel;
 using System.Windows.Forms.DataVisualization.Charting;
-using System.Net.NetworkInformation;
-using System.Collections.Concurrent;
 
 namespace BMS_Unified
 {
@@ -762,7 +758,7 @@ namespace BMS_Unified
             this.groupBox5.Controls.Add(this.comboBox_NTCCount);
             this.groupBox5.Controls.Add(this.comboBox_CellsCount);
             this.groupBox5.Controls.Add(this.label43);
-            this.groupBox5.Controls.Add(this.comboBox_CheckPriod);
+            this.groupBox5.Controls.Add(this.comboBox_CheckPeriod);
             this.groupBox5.Controls.Add(this.label36);
             this.groupBox5.Controls.Add(this.label37);
             this.groupBox5.Location = new System.Drawing.Point(6, 17);
@@ -803,16 +799,16 @@ namespace BMS_Unified
             this.label43.TabIndex = 39;
             this.label43.Text = "检测周期：";
             // 
-            // comboBox_CheckPriod
+            // comboBox_CheckPeriod
             // 
-            this.comboBox_CheckPriod.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox_CheckPriod.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.comboBox_CheckPriod.FormattingEnabled = true;
-            this.comboBox_CheckPriod.Location = new System.Drawing.Point(148, 15);
-            this.comboBox_CheckPriod.Margin = new System.Windows.Forms.Padding(2, 1, 2, 1);
-            this.comboBox_CheckPriod.Name = "comboBox_CheckPriod";
-            this.comboBox_CheckPriod.Size = new System.Drawing.Size(100, 20);
-            this.comboBox_CheckPriod.TabIndex = 172;
+            this.comboBox_CheckPeriod.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_CheckPeriod.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.comboBox_CheckPeriod.FormattingEnabled = true;
+            this.comboBox_CheckPeriod.Location = new System.Drawing.Point(148, 15);
+            this.comboBox_CheckPeriod.Margin = new System.Windows.Forms.Padding(2, 1, 2, 1);
+            this.comboBox_CheckPeriod.Name = "comboBox_CheckPeriod";
+            this.comboBox_CheckPeriod.Size = new System.Drawing.Size(100, 20);
+            this.comboBox_CheckPeriod.TabIndex = 172;
             // 
             // label36
             // 
@@ -1079,12 +1075,12 @@ namespace BMS_Unified
             // groupBox_CellInfo
             // 
             this.groupBox_CellInfo.BackColor = System.Drawing.SystemColors.Window;
-            this.groupBox_CellInfo.Controls.Add(this.textBox_MinCellT_Postion);
+            this.groupBox_CellInfo.Controls.Add(this.textBox_MinCellT_Position);
             this.groupBox_CellInfo.Controls.Add(this.label_MinCellT_Position);
             this.groupBox_CellInfo.Controls.Add(this.label_CellT1);
             this.groupBox_CellInfo.Controls.Add(this.checkBox_Balance17);
-            this.groupBox_CellInfo.Controls.Add(this.textBox_MaxCellT_Postion);
-            this.groupBox_CellInfo.Controls.Add(this.label_MaxCellT_Postion);
+            this.groupBox_CellInfo.Controls.Add(this.textBox_MaxCellT_Position);
+            this.groupBox_CellInfo.Controls.Add(this.label_MaxCellT_Position);
             this.groupBox_CellInfo.Controls.Add(this.textBox_CellT1);
             this.groupBox_CellInfo.Controls.Add(this.label_CellT2);
             this.groupBox_CellInfo.Controls.Add(this.checkBox_Balance16);
@@ -1112,14 +1108,14 @@ namespace BMS_Unified
             this.groupBox_CellInfo.Controls.Add(this.checkBox_Balance04);
             this.groupBox_CellInfo.Controls.Add(this.checkBox_Balance03);
             this.groupBox_CellInfo.Controls.Add(this.checkBox_Balance02);
-            this.groupBox_CellInfo.Controls.Add(this.textBox_MinCellV_Positon);
+            this.groupBox_CellInfo.Controls.Add(this.textBox_MinCellV_Position);
             this.groupBox_CellInfo.Controls.Add(this.checkBox_Balance01);
             this.groupBox_CellInfo.Controls.Add(this.textBox_MaxCellV);
-            this.groupBox_CellInfo.Controls.Add(this.textBox_MaxCellV_Postion);
+            this.groupBox_CellInfo.Controls.Add(this.textBox_MaxCellV_Position);
             this.groupBox_CellInfo.Controls.Add(this.textBox_Cell17V);
-            this.groupBox_CellInfo.Controls.Add(this.label_MinCellV_Postion);
+            this.groupBox_CellInfo.Controls.Add(this.label_MinCellV_Position);
             this.groupBox_CellInfo.Controls.Add(this.label_Cell17V);
-            this.groupBox_CellInfo.Controls.Add(this.label_MaxCellV_Postion);
+            this.groupBox_CellInfo.Controls.Add(this.label_MaxCellV_Position);
             this.groupBox_CellInfo.Controls.Add(this.label_Cell4V);
             this.groupBox_CellInfo.Controls.Add(this.textBox_MinCellV);
             this.groupBox_CellInfo.Controls.Add(this.textBox_Cell4V);
@@ -1161,14 +1157,14 @@ namespace BMS_Unified
             this.groupBox_CellInfo.TabStop = false;
             this.groupBox_CellInfo.Text = "电芯信息";
             // 
-            // textBox_MinCellT_Postion
+            // textBox_MinCellT_Position
             // 
-            this.textBox_MinCellT_Postion.Location = new System.Drawing.Point(339, 436);
-            this.textBox_MinCellT_Postion.Name = "textBox_MinCellT_Postion";
-            this.textBox_MinCellT_Postion.ReadOnly = true;
-            this.textBox_MinCellT_Postion.Size = new System.Drawing.Size(64, 21);
-            this.textBox_MinCellT_Postion.TabIndex = 13;
-            this.textBox_MinCellT_Postion.Text = "0";
+            this.textBox_MinCellT_Position.Location = new System.Drawing.Point(339, 436);
+            this.textBox_MinCellT_Position.Name = "textBox_MinCellT_Position";
+            this.textBox_MinCellT_Position.ReadOnly = true;
+            this.textBox_MinCellT_Position.Size = new System.Drawing.Size(64, 21);
+            this.textBox_MinCellT_Position.TabIndex = 13;
+            this.textBox_MinCellT_Position.Text = "0";
             // 
             // label_MinCellT_Position
             // 
@@ -1201,23 +1197,23 @@ namespace BMS_Unified
             this.checkBox_Balance17.Text = "未均衡";
             this.checkBox_Balance17.UseVisualStyleBackColor = true;
             // 
-            // textBox_MaxCellT_Postion
+            // textBox_MaxCellT_Position
             // 
-            this.textBox_MaxCellT_Postion.Location = new System.Drawing.Point(339, 355);
-            this.textBox_MaxCellT_Postion.Name = "textBox_MaxCellT_Postion";
-            this.textBox_MaxCellT_Postion.ReadOnly = true;
-            this.textBox_MaxCellT_Postion.Size = new System.Drawing.Size(64, 21);
-            this.textBox_MaxCellT_Postion.TabIndex = 11;
-            this.textBox_MaxCellT_Postion.Text = "0";
+            this.textBox_MaxCellT_Position.Location = new System.Drawing.Point(339, 355);
+            this.textBox_MaxCellT_Position.Name = "textBox_MaxCellT_Position";
+            this.textBox_MaxCellT_Position.ReadOnly = true;
+            this.textBox_MaxCellT_Position.Size = new System.Drawing.Size(64, 21);
+            this.textBox_MaxCellT_Position.TabIndex = 11;
+            this.textBox_MaxCellT_Position.Text = "0";
             // 
-            // label_MaxCellT_Postion
+            // label_MaxCellT_Position
             // 
-            this.label_MaxCellT_Postion.AutoSize = true;
-            this.label_MaxCellT_Postion.Location = new System.Drawing.Point(270, 359);
-            this.label_MaxCellT_Postion.Name = "label_MaxCellT_Postion";
-            this.label_MaxCellT_Postion.Size = new System.Drawing.Size(29, 12);
-            this.label_MaxCellT_Postion.TabIndex = 12;
-            this.label_MaxCellT_Postion.Text = "位置";
+            this.label_MaxCellT_Position.AutoSize = true;
+            this.label_MaxCellT_Position.Location = new System.Drawing.Point(270, 359);
+            this.label_MaxCellT_Position.Name = "label_MaxCellT_Position";
+            this.label_MaxCellT_Position.Size = new System.Drawing.Size(29, 12);
+            this.label_MaxCellT_Position.TabIndex = 12;
+            this.label_MaxCellT_Position.Text = "位置";
             // 
             // textBox_CellT1
             // 

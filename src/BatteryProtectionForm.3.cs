@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using System.Drawing;
-using System.IO.Ports;
-using System.Net.Sockets;
 
 using System.Windows.Forms.DataVisualization.Charting;
 
@@ -693,7 +691,7 @@ namespace BMS_Unified
             this.flowLayoutPanel_lv1.Controls.Add(this.cb_lv1status_chgoc);
             this.flowLayoutPanel_lv1.Controls.Add(this.cb_lv1status_dsgoc1);
             this.flowLayoutPanel_lv1.Controls.Add(this.cb_lv1status_dsgoc2);
-            this.flowLayoutPanel_lv1.Controls.Add(this.cb_lv1status_shortcircurt);
+            this.flowLayoutPanel_lv1.Controls.Add(this.cb_lv1status_shortcircuit);
             this.flowLayoutPanel_lv1.Controls.Add(this.cb_lv1status_mosot);
             this.flowLayoutPanel_lv1.Controls.Add(this.cb_lv1status_enwot);
             this.flowLayoutPanel_lv1.Controls.Add(this.cb_lv1status_chgot);
@@ -797,16 +795,16 @@ namespace BMS_Unified
             this.cb_lv1status_dsgoc2.TabIndex = 184;
             this.cb_lv1status_dsgoc2.Text = "放电过流2";
             this.cb_lv1status_dsgoc2.UseVisualStyleBackColor = true;
-            this.cb_lv1status_shortcircurt.AutoSize = true;
-            this.cb_lv1status_shortcircurt.Enabled = false;
-            this.cb_lv1status_shortcircurt.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.cb_lv1status_shortcircurt.Location = new System.Drawing.Point(2, 163);
-            this.cb_lv1status_shortcircurt.Margin = new System.Windows.Forms.Padding(2, 1, 2, 1);
-            this.cb_lv1status_shortcircurt.Name = "cb_lv1status_shortcircurt";
-            this.cb_lv1status_shortcircurt.Size = new System.Drawing.Size(72, 16);
-            this.cb_lv1status_shortcircurt.TabIndex = 185;
-            this.cb_lv1status_shortcircurt.Text = "温差保护";
-            this.cb_lv1status_shortcircurt.UseVisualStyleBackColor = true;
+            this.cb_lv1status_shortcircuit.AutoSize = true;
+            this.cb_lv1status_shortcircuit.Enabled = false;
+            this.cb_lv1status_shortcircuit.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.cb_lv1status_shortcircuit.Location = new System.Drawing.Point(2, 163);
+            this.cb_lv1status_shortcircuit.Margin = new System.Windows.Forms.Padding(2, 1, 2, 1);
+            this.cb_lv1status_shortcircuit.Name = "cb_lv1status_shortcircuit";
+            this.cb_lv1status_shortcircuit.Size = new System.Drawing.Size(72, 16);
+            this.cb_lv1status_shortcircuit.TabIndex = 185;
+            this.cb_lv1status_shortcircuit.Text = "温差保护";
+            this.cb_lv1status_shortcircuit.UseVisualStyleBackColor = true;
             this.cb_lv1status_mosot.AutoSize = true;
             this.cb_lv1status_mosot.Enabled = false;
             this.cb_lv1status_mosot.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
@@ -886,7 +884,7 @@ namespace BMS_Unified
             this.flowLayoutPanel_lv2.Controls.Add(this.cb_lv2status_chgoc);
             this.flowLayoutPanel_lv2.Controls.Add(this.cb_lv2status_dsgoc1);
             this.flowLayoutPanel_lv2.Controls.Add(this.cb_lv2status_dsgoc2);
-            this.flowLayoutPanel_lv2.Controls.Add(this.cb_lv2status_shortcircurt);
+            this.flowLayoutPanel_lv2.Controls.Add(this.cb_lv2status_shortcircuit);
             this.flowLayoutPanel_lv2.Controls.Add(this.cb_lv2status_mosot);
             this.flowLayoutPanel_lv2.Controls.Add(this.cb_lv2status_enwot);
             this.flowLayoutPanel_lv2.Controls.Add(this.cb_lv2status_chgot);

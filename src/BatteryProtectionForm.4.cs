@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.IO.Ports;
-using System.Security.Cryptography;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace BMS_Unified
@@ -54,18 +52,18 @@ namespace BMS_Unified
             this.cb_lv2status_dsgoc2.Text = "放电过流2";
             this.cb_lv2status_dsgoc2.UseVisualStyleBackColor = true;
             // 
-            // cb_lv2status_shortcircurt
+            // cb_lv2status_shortcircuit
             // 
-            this.cb_lv2status_shortcircurt.AutoSize = true;
-            this.cb_lv2status_shortcircurt.Enabled = false;
-            this.cb_lv2status_shortcircurt.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.cb_lv2status_shortcircurt.Location = new System.Drawing.Point(2, 163);
-            this.cb_lv2status_shortcircurt.Margin = new System.Windows.Forms.Padding(2, 1, 2, 1);
-            this.cb_lv2status_shortcircurt.Name = "cb_lv2status_shortcircurt";
-            this.cb_lv2status_shortcircurt.Size = new System.Drawing.Size(72, 16);
-            this.cb_lv2status_shortcircurt.TabIndex = 198;
-            this.cb_lv2status_shortcircurt.Text = "短路保护";
-            this.cb_lv2status_shortcircurt.UseVisualStyleBackColor = true;
+            this.cb_lv2status_shortcircuit.AutoSize = true;
+            this.cb_lv2status_shortcircuit.Enabled = false;
+            this.cb_lv2status_shortcircuit.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.cb_lv2status_shortcircuit.Location = new System.Drawing.Point(2, 163);
+            this.cb_lv2status_shortcircuit.Margin = new System.Windows.Forms.Padding(2, 1, 2, 1);
+            this.cb_lv2status_shortcircuit.Name = "cb_lv2status_shortcircuit";
+            this.cb_lv2status_shortcircuit.Size = new System.Drawing.Size(72, 16);
+            this.cb_lv2status_shortcircuit.TabIndex = 198;
+            this.cb_lv2status_shortcircuit.Text = "短路保护";
+            this.cb_lv2status_shortcircuit.UseVisualStyleBackColor = true;
             // 
             // cb_lv2status_mosot
             // 
@@ -168,7 +166,7 @@ namespace BMS_Unified
             this.flowLayoutPanel_lv3.Controls.Add(this.cb_lv3status_dsgmoserr);
             this.flowLayoutPanel_lv3.Controls.Add(this.cb_lv3status_afeerr);
             this.flowLayoutPanel_lv3.Controls.Add(this.cb_lv3status_mcuerr);
-            this.flowLayoutPanel_lv3.Controls.Add(this.cb_lv3status_balenceerr);
+            this.flowLayoutPanel_lv3.Controls.Add(this.cb_lv3status_balanceerr);
             this.flowLayoutPanel_lv3.Controls.Add(this.cb_lv3status_heaterr);
             this.flowLayoutPanel_lv3.Controls.Add(this.cb_lv3status_ccrrterr);
             this.flowLayoutPanel_lv3.Controls.Add(this.cb_lv3status_eepromerr);
@@ -237,18 +235,18 @@ namespace BMS_Unified
             this.cb_lv3status_mcuerr.Text = "MCU异常";
             this.cb_lv3status_mcuerr.UseVisualStyleBackColor = true;
             // 
-            // cb_lv3status_balenceerr
+            // cb_lv3status_balanceerr
             // 
-            this.cb_lv3status_balenceerr.AutoSize = true;
-            this.cb_lv3status_balenceerr.Enabled = false;
-            this.cb_lv3status_balenceerr.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.cb_lv3status_balenceerr.Location = new System.Drawing.Point(2, 73);
-            this.cb_lv3status_balenceerr.Margin = new System.Windows.Forms.Padding(2, 1, 2, 1);
-            this.cb_lv3status_balenceerr.Name = "cb_lv3status_balenceerr";
-            this.cb_lv3status_balenceerr.Size = new System.Drawing.Size(72, 16);
-            this.cb_lv3status_balenceerr.TabIndex = 208;
-            this.cb_lv3status_balenceerr.Text = "均衡损坏";
-            this.cb_lv3status_balenceerr.UseVisualStyleBackColor = true;
+            this.cb_lv3status_balanceerr.AutoSize = true;
+            this.cb_lv3status_balanceerr.Enabled = false;
+            this.cb_lv3status_balanceerr.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.cb_lv3status_balanceerr.Location = new System.Drawing.Point(2, 73);
+            this.cb_lv3status_balanceerr.Margin = new System.Windows.Forms.Padding(2, 1, 2, 1);
+            this.cb_lv3status_balanceerr.Name = "cb_lv3status_balanceerr";
+            this.cb_lv3status_balanceerr.Size = new System.Drawing.Size(72, 16);
+            this.cb_lv3status_balanceerr.TabIndex = 208;
+            this.cb_lv3status_balanceerr.Text = "均衡损坏";
+            this.cb_lv3status_balanceerr.UseVisualStyleBackColor = true;
             // 
             // cb_lv3status_heaterr
             // 

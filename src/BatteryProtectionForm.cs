@@ -1,14 +1,12 @@
 using System;
-using System.Diagnostics.Eventing.Reader;
 using System.Drawing;
-using System.IO.Ports;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 namespace BMS_Unified
 {
     public partial class TORTAVIA : Form
     {
-        //•••••••••••••••••••••••••••••••••••••••••••••••••••-软件初始化---###$$$###------------------
+        // 软件初始化
         private void InitializeComponentPart3()
         {
 			// 

@@ -1,10 +1,7 @@
 using System;
-using System.Collections.Generic;
-using System.Media;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using System.Runtime.InteropServices.ComTypes;
 
 namespace BMS_Unified
 {
@@ -227,14 +224,14 @@ namespace BMS_Unified
             this.checkBox_Balance02.Text = "未均衡";
             this.checkBox_Balance02.UseVisualStyleBackColor = true;
             // 
-            // textBox_MinCellV_Positon
+            // textBox_MinCellV_Position
             // 
-            this.textBox_MinCellV_Positon.Location = new System.Drawing.Point(339, 53);
-            this.textBox_MinCellV_Positon.Name = "textBox_MinCellV_Positon";
-            this.textBox_MinCellV_Positon.ReadOnly = true;
-            this.textBox_MinCellV_Positon.Size = new System.Drawing.Size(64, 21);
-            this.textBox_MinCellV_Positon.TabIndex = 13;
-            this.textBox_MinCellV_Positon.Text = "0";
+            this.textBox_MinCellV_Position.Location = new System.Drawing.Point(339, 53);
+            this.textBox_MinCellV_Position.Name = "textBox_MinCellV_Position";
+            this.textBox_MinCellV_Position.ReadOnly = true;
+            this.textBox_MinCellV_Position.Size = new System.Drawing.Size(64, 21);
+            this.textBox_MinCellV_Position.TabIndex = 13;
+            this.textBox_MinCellV_Position.Text = "0";
             // 
             // checkBox_Balance01
             // 
@@ -258,14 +255,14 @@ namespace BMS_Unified
             this.textBox_MaxCellV.TabIndex = 9;
             this.textBox_MaxCellV.Text = "0000.0mV";
             // 
-            // textBox_MaxCellV_Postion
+            // textBox_MaxCellV_Position
             // 
-            this.textBox_MaxCellV_Postion.Location = new System.Drawing.Point(339, 121);
-            this.textBox_MaxCellV_Postion.Name = "textBox_MaxCellV_Postion";
-            this.textBox_MaxCellV_Postion.ReadOnly = true;
-            this.textBox_MaxCellV_Postion.Size = new System.Drawing.Size(64, 21);
-            this.textBox_MaxCellV_Postion.TabIndex = 17;
-            this.textBox_MaxCellV_Postion.Text = "0";
+            this.textBox_MaxCellV_Position.Location = new System.Drawing.Point(339, 121);
+            this.textBox_MaxCellV_Position.Name = "textBox_MaxCellV_Position";
+            this.textBox_MaxCellV_Position.ReadOnly = true;
+            this.textBox_MaxCellV_Position.Size = new System.Drawing.Size(64, 21);
+            this.textBox_MaxCellV_Position.TabIndex = 17;
+            this.textBox_MaxCellV_Position.Text = "0";
             // 
             // textBox_Cell17V
             // 
@@ -276,14 +273,14 @@ namespace BMS_Unified
             this.textBox_Cell17V.TabIndex = 70;
             this.textBox_Cell17V.Text = "0000.0mV";
             // 
-            // label_MinCellV_Postion
+            // label_MinCellV_Position
             // 
-            this.label_MinCellV_Postion.AutoSize = true;
-            this.label_MinCellV_Postion.Location = new System.Drawing.Point(268, 55);
-            this.label_MinCellV_Postion.Name = "label_MinCellV_Postion";
-            this.label_MinCellV_Postion.Size = new System.Drawing.Size(29, 12);
-            this.label_MinCellV_Postion.TabIndex = 14;
-            this.label_MinCellV_Postion.Text = "位置";
+            this.label_MinCellV_Position.AutoSize = true;
+            this.label_MinCellV_Position.Location = new System.Drawing.Point(268, 55);
+            this.label_MinCellV_Position.Name = "label_MinCellV_Position";
+            this.label_MinCellV_Position.Size = new System.Drawing.Size(29, 12);
+            this.label_MinCellV_Position.TabIndex = 14;
+            this.label_MinCellV_Position.Text = "位置";
             // 
             // label_Cell17V
             // 
@@ -294,14 +291,14 @@ namespace BMS_Unified
             this.label_Cell17V.TabIndex = 69;
             this.label_Cell17V.Text = "电芯17";
             // 
-            // label_MaxCellV_Postion
+            // label_MaxCellV_Position
             // 
-            this.label_MaxCellV_Postion.AutoSize = true;
-            this.label_MaxCellV_Postion.Location = new System.Drawing.Point(268, 125);
-            this.label_MaxCellV_Postion.Name = "label_MaxCellV_Postion";
-            this.label_MaxCellV_Postion.Size = new System.Drawing.Size(29, 12);
-            this.label_MaxCellV_Postion.TabIndex = 18;
-            this.label_MaxCellV_Postion.Text = "位置";
+            this.label_MaxCellV_Position.AutoSize = true;
+            this.label_MaxCellV_Position.Location = new System.Drawing.Point(268, 125);
+            this.label_MaxCellV_Position.Name = "label_MaxCellV_Position";
+            this.label_MaxCellV_Position.Size = new System.Drawing.Size(29, 12);
+            this.label_MaxCellV_Position.TabIndex = 18;
+            this.label_MaxCellV_Position.Text = "位置";
             // 
             // label_Cell4V
             // 
@@ -981,7 +978,7 @@ namespace BMS_Unified
             // tabPage_SoftCal
             // 
             this.tabPage_SoftCal.Controls.Add(this.button_ReadCal);
-            this.tabPage_SoftCal.Controls.Add(this.button_calinportfile);
+            this.tabPage_SoftCal.Controls.Add(this.button_calimportfile);
             this.tabPage_SoftCal.Controls.Add(this.button_calexportfile);
             this.tabPage_SoftCal.Controls.Add(this.checkBox_calselect2);
             this.tabPage_SoftCal.Controls.Add(this.button_softCalDiff);
@@ -1010,15 +1007,15 @@ namespace BMS_Unified
             this.button_ReadCal.UseVisualStyleBackColor = true;
             this.button_ReadCal.Click += new System.EventHandler(this.button_ReadCal_Click);
             // 
-            // button_calinportfile
+            // button_calimportfile
             // 
-            this.button_calinportfile.Location = new System.Drawing.Point(493, 536);
-            this.button_calinportfile.Name = "button_calinportfile";
-            this.button_calinportfile.Size = new System.Drawing.Size(131, 44);
-            this.button_calinportfile.TabIndex = 150;
-            this.button_calinportfile.Text = "从文件导入";
-            this.button_calinportfile.UseVisualStyleBackColor = true;
-            this.button_calinportfile.Click += new System.EventHandler(this.button_calinportfile_Click);
+            this.button_calimportfile.Location = new System.Drawing.Point(493, 536);
+            this.button_calimportfile.Name = "button_calimportfile";
+            this.button_calimportfile.Size = new System.Drawing.Size(131, 44);
+            this.button_calimportfile.TabIndex = 150;
+            this.button_calimportfile.Text = "从文件导入";
+            this.button_calimportfile.UseVisualStyleBackColor = true;
+            this.button_calimportfile.Click += new System.EventHandler(this.button_calimportfile_Click);
             // 
             // button_calexportfile
             // 

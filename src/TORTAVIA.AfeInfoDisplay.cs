@@ -132,8 +132,8 @@ namespace BMS_Unified
             temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
             // The cell ID is sent zero-based but shown one-based, so raw 0 is displayed as cell 1.
             // The string kept in Str_MinCellV_Position stays zero-based.
-            textBox_MinCellV_Positon.Text = (temp_data+1).ToString("D1")??"";
-            textBox_MinCellV_Positon.BackColor = Color.MediumSeaGreen;
+            textBox_MinCellV_Position.Text = (temp_data+1).ToString("D1")??"";
+            textBox_MinCellV_Position.BackColor = Color.MediumSeaGreen;
             string Str_MinCellV_Position;
             Str_MinCellV_Position = temp_data.ToString("D1")??"";
             p += 2;
@@ -152,8 +152,8 @@ namespace BMS_Unified
             temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
             // The ID is shown one-based here as well, while Str_MaxCellV_Position holds the raw
             // zero-based value.
-            textBox_MaxCellV_Postion.Text = (temp_data+1).ToString("D1")??"";
-            textBox_MaxCellV_Postion.BackColor = Color.MediumSeaGreen;
+            textBox_MaxCellV_Position.Text = (temp_data+1).ToString("D1")??"";
+            textBox_MaxCellV_Position.BackColor = Color.MediumSeaGreen;
             string Str_MaxCellV_Position;
             Str_MaxCellV_Position = temp_data.ToString("D1")??"";
             p += 2;
@@ -186,8 +186,8 @@ namespace BMS_Unified
             temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
             // Temperature-sensor IDs are displayed exactly as received, without the +1 that the
             // cell IDs get.
-            textBox_MaxCellT_Postion.Text = temp_data.ToString("D1")??"";
-            textBox_MaxCellT_Postion.BackColor = Color.MediumSeaGreen;
+            textBox_MaxCellT_Position.Text = temp_data.ToString("D1")??"";
+            textBox_MaxCellT_Position.BackColor = Color.MediumSeaGreen;
             string Str_MaxCellT_Position;
             Str_MaxCellT_Position = temp_data.ToString("D1")??"";
             p += 2;
@@ -204,8 +204,8 @@ namespace BMS_Unified
             //CT MIN ID
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
             temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
-            textBox_MinCellT_Postion.Text = temp_data.ToString("D1")??"";
-            textBox_MinCellT_Postion.BackColor = Color.MediumSeaGreen;
+            textBox_MinCellT_Position.Text = temp_data.ToString("D1")??"";
+            textBox_MinCellT_Position.BackColor = Color.MediumSeaGreen;
             string Str_MinCellT_Position = temp_data.ToString("D1");
             p += 2;
 
@@ -1574,10 +1574,10 @@ namespace BMS_Unified
             // value within the item list selects that index, and anything else falls back to index
             // 0. The selected index is the raw register value, so the combo item order must match
             // the device encoding.
-            if (temp_data < comboBox_CheckPriod.Items.Count)
-                comboBox_CheckPriod.SelectedIndex = temp_data;
+            if (temp_data < comboBox_CheckPeriod.Items.Count)
+                comboBox_CheckPeriod.SelectedIndex = temp_data;
             else
-                comboBox_CheckPriod.SelectedIndex = 0;
+                comboBox_CheckPeriod.SelectedIndex = 0;
             p += 2;
 
             //CellsCount

@@ -144,8 +144,8 @@ namespace BMS_Unified
         cb_lv1status_dsgoc1.Enabled = bit[7];
         cb_lv1status_dsgoc2.Checked = bit[8];
         cb_lv1status_dsgoc2.Enabled = bit[8];
-        cb_lv1status_shortcircurt.Checked = bit[9];
-        cb_lv1status_shortcircurt.Enabled = bit[9];
+        cb_lv1status_shortcircuit.Checked = bit[9];
+        cb_lv1status_shortcircuit.Enabled = bit[9];
         cb_lv1status_mosot.Checked = bit[10];
         cb_lv1status_mosot.Enabled = bit[10];
         cb_lv1status_enwot.Checked = bit[11];
@@ -188,8 +188,8 @@ namespace BMS_Unified
         cb_lv2status_dsgoc1.Enabled = bit[7];
         cb_lv2status_dsgoc2.Checked = bit[8];
         cb_lv2status_dsgoc2.Enabled = bit[8];
-        cb_lv2status_shortcircurt.Checked = bit[9];
-        cb_lv2status_shortcircurt.Enabled = bit[9];
+        cb_lv2status_shortcircuit.Checked = bit[9];
+        cb_lv2status_shortcircuit.Enabled = bit[9];
         cb_lv2status_mosot.Checked = bit[10];
         cb_lv2status_mosot.Enabled = bit[10];
         cb_lv2status_enwot.Checked = bit[11];
@@ -223,8 +223,8 @@ namespace BMS_Unified
         cb_lv3status_afeerr.Enabled = bit[2];
         cb_lv3status_mcuerr.Checked = bit[3];
         cb_lv3status_mcuerr.Enabled = bit[3];
-        cb_lv3status_balenceerr.Checked = bit[4];
-        cb_lv3status_balenceerr.Enabled = bit[4];
+        cb_lv3status_balanceerr.Checked = bit[4];
+        cb_lv3status_balanceerr.Enabled = bit[4];
         cb_lv3status_heaterr.Checked = bit[5];
         cb_lv3status_heaterr.Enabled = bit[5];
         cb_lv3status_ccrrterr.Checked = bit[6];

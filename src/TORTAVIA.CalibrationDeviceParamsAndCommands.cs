@@ -261,7 +261,7 @@ namespace BMS_Unified
             }
         }
 
-        private void button_calinportfile_Click(object sender, EventArgs e)
+        private void button_calimportfile_Click(object sender, EventArgs e)
         {
             //使用标准对话框
             OpenFileDialog openFileDialog1 = new OpenFileDialog();

@@ -418,7 +418,7 @@ namespace BMS_Unified
             SettingCmd[HostSettingBufferIndex++] = (byte)comboBox_ADC2ZeroRange.SelectedIndex;
 
             SettingCmd[HostSettingBufferIndex++] = 0;
-            SettingCmd[HostSettingBufferIndex++] = (byte)comboBox_CheckPriod.SelectedIndex;
+            SettingCmd[HostSettingBufferIndex++] = (byte)comboBox_CheckPeriod.SelectedIndex;
 
             SettingCmd[HostSettingBufferIndex++] = 0;
             // Index 0 of the cell-count list stands for 1 cell, so 1 is added. For example, index

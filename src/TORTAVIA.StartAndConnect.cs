@@ -295,11 +295,11 @@ namespace BMS_Unified
                 gridSoftCal.Rows[i].Cells[5].Value = "0.0";
             }
 
-            comboBox_CheckPriod.Items.Add("125ms");
-            comboBox_CheckPriod.Items.Add("250ms");
-            comboBox_CheckPriod.Items.Add("500ms");
-            comboBox_CheckPriod.Items.Add("1000ms");
-            comboBox_CheckPriod.SelectedIndex = 0;      // 上电默认为125ms
+            comboBox_CheckPeriod.Items.Add("125ms");
+            comboBox_CheckPeriod.Items.Add("250ms");
+            comboBox_CheckPeriod.Items.Add("500ms");
+            comboBox_CheckPeriod.Items.Add("1000ms");
+            comboBox_CheckPeriod.SelectedIndex = 0;      // 上电默认为125ms
 
             for (Int16 i = 3; i <= 17; i++)
             {

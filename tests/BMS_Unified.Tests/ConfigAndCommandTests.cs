@@ -164,7 +164,7 @@ namespace BMS_Unified.Tests
                 h.PromptAnswer = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid().ToString("N") + ".CSV");
                 h.Request(() => h.Get<Button>("button_calexportfile").PerformClick());
                 grid.Rows[5].Cells[1].Value = "1.0";
-                h.Request(() => h.Get<Button>("button_calinportfile").PerformClick());
+                h.Request(() => h.Get<Button>("button_calimportfile").PerformClick());
                 Assert.Equal("3300", grid.Rows[5].Cells[1].Value);
                 System.IO.File.Delete(h.PromptAnswer);
             }
