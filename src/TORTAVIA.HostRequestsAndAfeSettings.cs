@@ -38,7 +38,7 @@ namespace BMS_Unified
                 }
             }
             // The receive check is armed even if the write failed and the port was disconnected.
-            timer_DataReceived_Check.Interval = SerialFrameErrorWindowMs;
+            timer_DataReceived_Check.Interval = 500;
             timer_DataReceived_Check.Enabled = true;
         }
         private bool SerialComm_Write(byte[] buffer, int count)
@@ -86,7 +86,7 @@ namespace BMS_Unified
             {
                 SerialComm_Write(bmsData.TxBuf, bmsData.HostPollingDataLength);
             }
-            timer_DataReceived_Check.Interval = SerialFrameErrorWindowMs;
+            timer_DataReceived_Check.Interval = 500;
             // The setting timeout is set 100 ms longer than the receive-check window, so the
             // receive check always fires first.
             timer_SettingOvertime.Interval = timer_DataReceived_Check.Interval + 100;

@@ -680,7 +680,7 @@ namespace BMS_Unified
         }
 
         // 清屏按钮点击
-        private void IAP_button3_Click(object sender, EventArgs e)
+        private void IAP_button_clear_Click(object sender, EventArgs e)
         {
             iap_listBox1.Items.Clear();
         }

@@ -241,11 +241,11 @@ namespace BMS_Unified
                     if (_retryTimes > 1)
                     {
                         // On a resend, any partial or late reply to the previous attempt is
-                        // discarded first. Waiting SerialFrameErrorWindowMs then lets the line go
+                        // discarded first. Waiting 500 ms then lets the line go
                         // idle before the frame goes out again.
                         Clear_BYTE_RCV();
                         bmsData.IapWaitingForResponse = false;
-                        Delay(SerialFrameErrorWindowMs);
+                        Delay(500);
                     }
                     
                     SerialPort_Write(0, sendBytes, Length);
@@ -261,8 +261,8 @@ namespace BMS_Unified
 
                     // 单次等待 正常 500ms / BLE 2000ms
                     Boolean _isBleLink = bmsData.IapIsUsingBle;
-                    // Serial waits SerialFrameErrorWindowMs per attempt and BLE waits 2000 ms.
-                    Int32 _singleWaitMs = _isBleLink ? 2000 : SerialFrameErrorWindowMs;
+                    // Serial waits 500 ms per attempt and BLE waits 2000 ms.
+                    Int32 _singleWaitMs = _isBleLink ? 2000 : 500;
 
                     // 对于第一个数据包，使用更长的超时时间
                     Int32 actualTimeout = (WriteAddr == 0) ? (_singleWaitMs * 2) : _singleWaitMs;
@@ -339,7 +339,7 @@ namespace BMS_Unified
                             show_add($"[BLE] 增加重试间隔，等待设备准备就绪...");
                             // From the third failed attempt on the first BLE packet, another
                             // second is added before the next resend. This comes on top of the
-                            // SerialFrameErrorWindowMs delay.
+                            // 500 ms delay.
                             Delay(1000); // 1秒间隔
                         }
                     }
@@ -568,8 +568,8 @@ namespace BMS_Unified
             
             // 计算超时时间：固件大小越大，超时越长
             Boolean _isBleLink = bmsData.IapIsUsingBle;
-            Int32 _baseTimeout = _isBleLink ? 3000 : SerialFrameErrorWindowMs;  // BLE模式增加基础超时到3秒
-            // Adds 10 ms per whole KB. A 64 KB image on serial waits SerialFrameErrorWindowMs plus
+            Int32 _baseTimeout = _isBleLink ? 3000 : 500;  // BLE模式增加基础超时到3秒
+            // Adds 10 ms per whole KB. A 64 KB image on serial waits 500 ms plus
             // 640 ms. BLE starts from 3000 ms.
             Int32 _timeoutExtension = (AppSize / 1024) * 10;  // 每KB额外10ms
             Int32 _finalTimeout = Math.Max(_baseTimeout, _baseTimeout + _timeoutExtension);

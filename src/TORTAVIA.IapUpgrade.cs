@@ -188,7 +188,7 @@ namespace BMS_Unified
                 return;
             }
         }
-        private void IAP_button2_Click_1(object sender, EventArgs e)
+        private void IAP_button_file_Click(object sender, EventArgs e)
         {
             OpenFileDialog dlg = new OpenFileDialog();
             // The last chosen folder is stored in config.ini next to the executable. If that
@@ -463,7 +463,7 @@ namespace BMS_Unified
                     {
                         // The wait gives the board time to restart into the loader before the port
                         // is reopened at the new rate.
-                        Delay(SerialFrameErrorWindowMs);
+                        Delay(500);
                     }
                 }
                 else
@@ -678,10 +678,9 @@ namespace BMS_Unified
                 bmsData.IapCurrentUpgradeStep = 6;
                 show_add("");
                 show_add("=== 步骤6: 清除升级标志并跳转APP ===");
-                // Frame errors are ignored for 12 s while the board restarts into its app at a
-                // different baud rate. The trace line prints IapFrameIgnoreAfterJumpMs, not this
-                // 12 s value.
-                iap_ignoreFrameErrorsUntil = DateTime.Now.AddSeconds(12);
+                // Frame errors are ignored for IapFrameIgnoreAfterJumpMs (12 s) while the board
+                // restarts into its app at a different baud rate.
+                iap_ignoreFrameErrorsUntil = DateTime.Now.AddMilliseconds(IapFrameIgnoreAfterJumpMs);
                 Console.WriteLine($"[IAP-TRACE {DateTime.Now:HH:mm:ss.fff}] Step6开始启用Frame保护窗口: {IapFrameIgnoreAfterJumpMs}ms, until={iap_ignoreFrameErrorsUntil:HH:mm:ss.fff}");
                 IapTrace("BootStart.Step6.Begin", "");
                 // A missing reply to the jump command does not fail the run on the serial path.
@@ -757,7 +756,7 @@ namespace BMS_Unified
                 }
                 
                 // 增加等待时间确保设备完全进入APP模式
-                Delay(HOTPLUG_DEBOUNCE_MS);
+                Delay(300);
 
                 IapTrace("BootStart.AfterJumpDelay", "delayMs=300");
 
@@ -859,7 +858,7 @@ namespace BMS_Unified
             // 禁用UI控件
             this.iap_button_start.Enabled = false;
             this.iap_textBox_file.Enabled = false;
-            this.iap_button2.Enabled = false;
+            this.iap_button_file.Enabled = false;
             this.iap_comboBox_BaudRate_boot.Enabled = false;
             this.iap_checkBox_allcheck.Enabled = false;
 
@@ -1034,7 +1033,7 @@ namespace BMS_Unified
             // 恢复UI
             this.iap_button_start.Enabled = true;
             this.iap_textBox_file.Enabled = true;
-            this.iap_button2.Enabled = true;
+            this.iap_button_file.Enabled = true;
             this.iap_comboBox_BaudRate_boot.Enabled = true;
             this.iap_checkBox_allcheck.Enabled = true;
             
@@ -1051,7 +1050,7 @@ namespace BMS_Unified
             iap_titleContextMenu = new ContextMenuStrip();
             ToolStripMenuItem loginMenuItem = new ToolStripMenuItem("登录");
             loginMenuItem.Click += LoginMenuItem_Click;
-            iap_titleContextMenu.Items.Add((ToolStripItem)loginMenuItem);
+            iap_titleContextMenu.Items.Add(loginMenuItem);
         }
 
         // 处理登录菜单项点击

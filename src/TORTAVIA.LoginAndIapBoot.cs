@@ -631,9 +631,9 @@ namespace BMS_Unified
                         show_add("APP跳转成功！");
                         bmsData.IapCurrentUpgradeStep = 7; // 确认中
 
-                        // This Delay runs inside the Invoke, so the UI thread is blocked for the
-                        // debounce period before confirmation is sent.
-                        Delay(HOTPLUG_DEBOUNCE_MS);
+                        // This Delay runs inside the Invoke, so the UI thread is blocked for 300 ms
+                        // before confirmation is sent.
+                        Delay(300);
 
                         if (SerialPort_Confirm())
                         {

@@ -257,7 +257,7 @@ namespace BMS_Unified
                 int rowheight_otpchip = 20;
                 // The OTP rows fill addresses 0x25 to 0x2F in order; the padding loop below
                 // assumes exactly 11 of them, starting at row 11, for a total of 32 rows.
-                for (int i = 0; i < (UInt16)otpAddrs.Length; i++)
+                for (int i = 0; i < otpAddrs.Length; i++)
                 {
                     otpGrid.Rows.Add();
                     otpGrid.Rows[i].Height = rowheight_otpchip;

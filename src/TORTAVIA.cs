@@ -1169,8 +1169,8 @@ namespace BMS_Unified
         private Button iap_button_start;
         private Button iap_button_reset;
         private Button iap_button_connect;
-        private Button iap_button3;
-        private Button iap_button2;
+        private Button iap_button_clear;
+        private Button iap_button_file;
         private CheckBox iap_checkBox_allcheck;
         /// <summary>
         /// Turns on extra upgrade logging in iap_listBox1.

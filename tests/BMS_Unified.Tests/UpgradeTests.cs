@@ -15,7 +15,7 @@ namespace BMS_Unified.Tests
             connected?.Invoke();
             h.Get<TabControl>("tabControl").SelectedTab = h.Get<TabPage>("tabPage_IAP");
             h.PromptAnswer = image;
-            h.Get<Button>("iap_button2").PerformClick();
+            h.Get<Button>("iap_button_file").PerformClick();
             Assert.Equal(image, h.Get<TextBox>("iap_textBox_file").Text);
             h.Get<ComboBox>("iap_comboBox_markingcode").Text = marking;
             h.Get<TextBox>("iap_textBox_version").Text = "1";
