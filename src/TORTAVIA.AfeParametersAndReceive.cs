@@ -340,7 +340,7 @@ namespace BMS_Unified
                     // The reply carries no register address, so Gus_StartRegAddr, which holds the
                     // start address of the last request, decides where the data goes. The checks
                     // run in order, so the first match wins.
-                    if (bmsData.Gus_StartRegAddr == 0)
+                    if (bmsData.Gus_StartRegAddr == bmsData.Gus_RegAddrPackVoltage)
                     {
                         for (i = 0; i < num_res; i++)
                         {
@@ -419,7 +419,7 @@ namespace BMS_Unified
                     {
                         ShowAFE_Para(buffer);
                     }
-                    else if (bmsData.Gus_StartRegAddr == 0x1010)//bms sn
+                    else if (bmsData.Gus_StartRegAddr == 0x1010)//pack sn
                     {
                         for (i = 0; i < num_res; i++) bmsData.UI_PackInfoBuffer[i] = buffer[3 + i];
                         byte[] SN = new byte[num_res];

@@ -30,7 +30,7 @@ namespace BMS_Unified
             short tempword;
             uint tmpdword;
             int value;
-            //Battery Volatge;
+            //Battery Voltage;
             tmpword = (ushort)((bmsData.UI_PackInfoBuffer[ptotal] << 8) + bmsData.UI_PackInfoBuffer[ptotal + 1]);
             this.textBox_vpack.Text = (tmpword / 100.0).ToString("F2") + "V";
             string strVpack = (tmpword / 100.0).ToString("F2");
@@ -67,9 +67,9 @@ namespace BMS_Unified
         //Full Capacity;
         tmpword = (ushort)((bmsData.UI_PackInfoBuffer[ptotal] << 8) + bmsData.UI_PackInfoBuffer[ptotal + 1]);
         textBox_fullcap.Text = (tmpword / 10.0).ToString("F1") + "AH";
-        string strFullcky = (tmpword / 10.0).ToString("F1");
+        string strFullCapacity = (tmpword / 10.0).ToString("F1");
         ptotal += 2;
-        temps += "," + strFullcky;
+        temps += "," + strFullCapacity;
 
 
         //Bms Cycles;
@@ -91,7 +91,7 @@ namespace BMS_Unified
                 + ((uint)bmsData.UI_PackInfoBuffer[ptotal + 2] << 8) + bmsData.UI_PackInfoBuffer[ptotal + 3];
         // Reinterpreting the 32 assembled bits as int makes a top bit of 1 read as negative, e.g.
         // 0xFFFFFFF6 becomes -10 and shows as -1.0.
-        value = (int)tmpdword; //array must convert to int , then negtive value will convert to correct;
+        value = (int)tmpdword; //array must convert to int , then negative value will convert to correct;
         string totalCharge = (value * 0.1).ToString("F1");
         textBox_totalChargeWh.Text = totalCharge + "AH";
         ptotal += 4;
@@ -311,7 +311,7 @@ namespace BMS_Unified
         string strtv1 = ((float)tempword * 0.1).ToString("F1");
         textBox_tv1.Text = strtv1 + "℃";
 
-        /* use this function to refresh the tempmax value and temnmin value*/
+        /* use this function to refresh the tempmax value and tempmin value*/
         if (!(bmsData.TempsCount < 2))
         {
             if (tempword > tempMax)
@@ -470,7 +470,7 @@ namespace BMS_Unified
         //Cell Count;
         tmpword = (ushort)((bmsData.UI_PackInfoBuffer[ptotal] << 8) + bmsData.UI_PackInfoBuffer[ptotal + 1]);
         ptotal += 2;
-        // CellsCount drives the loops below; cellshow and cbnoempty hold 34 entries, as many as
+        // CellsCount drives the loops below; cellshow and cellBalancing hold 34 entries, as many as
         // the log header names.
         bmsData.CellsCount = (byte)tmpword;
         temps += "," + tmpword.ToString();
@@ -522,12 +522,12 @@ namespace BMS_Unified
 
         //Cell Status;
 
-        bool[] cbnoempty = new bool[34];
+        bool[] cellBalancing = new bool[34];
         // Balance flags come from cbstatus bit 0 upward, one bit per cell in cell order; one set
         // bit marks that cell as balancing.
         for (int i = 0; i < bmsData.CellsCount; i++)
         {
-            cbnoempty[i] = (cbstatus & 1) == 1;
+            cellBalancing[i] = (cbstatus & 1) == 1;
             cbstatus >>= 1;
         }
 
@@ -549,7 +549,7 @@ namespace BMS_Unified
         {
             // The chart plots whole millivolts: 33125 becomes 3312.5 and rounds to 3312.
             chart1.Series["Voltage"].Points.Add(new double[] { Math.Round(bmsData.CellVoltage[i] / 10.0) });
-            if (cbnoempty[i] == true)
+            if (cellBalancing[i] == true)
             {
                 // Orange marks a balancing cell, green a cell that is not; point index i is only
                 // valid because the point was just added.

@@ -459,11 +459,10 @@ namespace BMS_Unified
                 {
                     using (System.IO.StreamWriter sw = new System.IO.StreamWriter(fs))
                     {
-                        string filename_temp = msgitem;
                         // The file is new at this point, so the seek only matters if another
                         // process created it after the existence check.
                         sw.BaseStream.Seek(0, System.IO.SeekOrigin.End);
-                        sw.WriteLine(filename_temp);
+                        sw.WriteLine(msgitem);
                         sw.Flush();
                     }
                 }
