@@ -852,24 +852,24 @@ namespace BMS_Unified
             {
                 // SelectedTab is looked up by the page's Name, and every string compare below uses
                 // that same Name, not the tab's caption text.
-                string tag = tabControl.SelectedTab.Name;
+                string tabName = tabControl.SelectedTab.Name;
 
                 // 标记页面已切换
                 bmsData.TabPageChanged = true;
 
                 // 检查该页面是否已经初始化过，如果没有则进行初始化
-                if (!_initializedTabPages.Contains(tag))
+                if (!_initializedTabPages.Contains(tabName))
                 {
-                    InitializeTabPageOnFirstAccess(tag);
-                    _initializedTabPages.Add(tag);
+                    InitializeTabPageOnFirstAccess(tabName);
+                    _initializedTabPages.Add(tabName);
                 }
 
                 // 设置标签页编号
-                if (tag == "tabPage_BmsInfo")       // Status
+                if (tabName == "tabPage_BmsInfo")       // Status
                 {
                     bmsData.TabPageNumber = 0;
                 }
-                else if (tag == "tabPage_AfeInfo")  // AFE INFORMATION
+                else if (tabName == "tabPage_AfeInfo")  // AFE INFORMATION
                 {
                     bmsData.TabPageNumber = 1;
                 }
@@ -879,17 +879,17 @@ namespace BMS_Unified
                 }
 
                 // 根据当前标签页加载对应数据
-                if (tag == "tabPage_BmsCfg")
+                if (tabName == "tabPage_BmsCfg")
                 {
                     // BMS配置参数界面，立即加载配置数据
                     this.BeginInvoke(new Action(() => HostGetting(bmsData.Gus_RegAddrBmsConfig, bmsData.Gus_RegAddrBmsCfgLen)));
                 }
-                else if (tag == "tabPage_SoftCal")
+                else if (tabName == "tabPage_SoftCal")
                 {
                     // 校准界面，立即加载电压和电流的校准系数
                     this.BeginInvoke(new Action(() => HostGetting(bmsData.Gus_RegAddrBmsCalibration, 72)));
                 }
-                else if (tag == "tabPage_AFE")
+                else if (tabName == "tabPage_AFE")
                 {
                     // AFE配置参数界面，立即加载AFE配置参数
                     this.BeginInvoke(new Action(() => Read_AfePara()));

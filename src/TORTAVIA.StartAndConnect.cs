@@ -681,7 +681,7 @@ namespace BMS_Unified
                 // is changed before opening; the catch below puts it back if the open fails.
                 button_OpenComPort.Text = "关闭端口";
                 SerialComm.PortName = portName;
-                SerialComm.BaudRate = Convert.ToInt32(comboBox_ComPortBaudRate.Text.ToString());
+                SerialComm.BaudRate = Convert.ToInt32(comboBox_ComPortBaudRate.Text);
                 SerialComm.Parity = Parity.None;
                 SerialComm.StopBits = StopBits.One;
                 SerialComm.DataBits = 8;

@@ -168,8 +168,8 @@ namespace BMS_Unified
         private const int HTCAPTION = 0x0002;
 
         /// <summary>
-        /// Records which request is currently outstanding. Replies are matched against this value,
-        /// so it must be set before the frame is sent.
+        /// Counts the live-data polls: odd counts read the live block, even counts the capacity
+        /// block, so the two alternate.
         /// </summary>
         private ushort Send_Flag;
 
