@@ -25,7 +25,7 @@ namespace BMS_Unified
  
             //pack voltage
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p+1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p+1];
             // Pack voltage is sent in units of 0.01 V. For example, 0x1388 = 5000 is shown as
             // 50.000V.
             textBox_StackV.Text = (temp_data * 0.01).ToString("F3") + "V";
@@ -64,7 +64,7 @@ namespace BMS_Unified
 
             //BMS Temp
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             string Str_BMS_Temp;
             // The BMS temperature and the relative humidity are unsigned tenths. For example, 253
             // becomes 25.3. These two are not displayed.
@@ -73,14 +73,14 @@ namespace BMS_Unified
 
             //Relative RH
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             string Str_RHC;
             Str_RHC = (temp_data * 0.1).ToString("F1");
             p += 2;
 
             //AFEReadByte0x203 PackStatus
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p+1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p+1];
             string Str_PackStatus;
             // The status registers are formatted as uppercase hex with at least one digit, so
             // 0x00A5 becomes "A5".
@@ -89,28 +89,28 @@ namespace BMS_Unified
 
             //AFEReadByte0x200 SysStatus
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             string Str_SysStatus;
             Str_SysStatus = temp_data.ToString("X1");
             p += 2;
 
             //AFEReadByte0x202 ProFlag
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             string Str_ProFlag;
             Str_ProFlag = temp_data.ToString("X1");
             p += 2;
 
             //AFEReadByte0x204 SecIndiFlag
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             string Str_SecIndiFlag;
             Str_SecIndiFlag = temp_data.ToString("X1");
             p += 2;
 
             //VarFiximalVal0x205 6:vcel_num
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             string Str_VarFiximalVal;
             // This value is formatted as plain decimal.
             Str_VarFiximalVal = temp_data.ToString("D1");
@@ -118,7 +118,7 @@ namespace BMS_Unified
 
             //minmal cell voltage
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             // Cell voltages are sent in units of 0.1 mV. For example, 0x8CA0 = 36000 is shown as
             // 3600.0mV.
             textBox_MinCellV.Text = (temp_data * 0.1).ToString("F1") + "mV";
@@ -129,7 +129,7 @@ namespace BMS_Unified
 
             //CELL MIN ID
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             // The cell ID is sent zero-based but shown one-based, so raw 0 is displayed as cell 1.
             // The string kept in Str_MinCellV_Position stays zero-based.
             textBox_MinCellV_Position.Text = (temp_data+1).ToString("D1")??"";
@@ -140,7 +140,7 @@ namespace BMS_Unified
 
             //maximal cell voltage
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             textBox_MaxCellV.Text = (temp_data * 0.1).ToString("F1") + "mV";
             textBox_MaxCellV.BackColor = Color.MediumSeaGreen;
             string Str_MaxCellV;
@@ -149,7 +149,7 @@ namespace BMS_Unified
 
             //CELL MAX ID
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             // The ID is shown one-based here as well, while Str_MaxCellV_Position holds the raw
             // zero-based value.
             textBox_MaxCellV_Position.Text = (temp_data+1).ToString("D1")??"";
@@ -160,7 +160,7 @@ namespace BMS_Unified
 
             //max-min
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             // The delta is in units of 0.1 mV like the cell voltages, but it is formatted with two
             // decimals. For example, 123 is shown as 12.30mV.
             textBox_DeltaV.Text = (temp_data * 0.1).ToString("F2") + "mV";
@@ -183,7 +183,7 @@ namespace BMS_Unified
 
             //CT MAX ID
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             // Temperature-sensor IDs are displayed exactly as received, without the +1 that the
             // cell IDs get.
             textBox_MaxCellT_Position.Text = temp_data.ToString("D1")??"";
@@ -203,7 +203,7 @@ namespace BMS_Unified
 
             //CT MIN ID
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             textBox_MinCellT_Position.Text = temp_data.ToString("D1")??"";
             textBox_MinCellT_Position.BackColor = Color.MediumSeaGreen;
             string Str_MinCellT_Position = temp_data.ToString("D1");
@@ -217,54 +217,54 @@ namespace BMS_Unified
 
             //HardwareVersion
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             // The hardware and software versions are shown as raw unsigned decimal words.
             toolStripStatusLabel_HardwareVersion.Text = (temp_data).ToString();
             p += 2;
 
             //SoftwareVersion
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             toolStripStatusLabel_SoftwareVersion.Text = (temp_data).ToString();
             p += 2;
 
             //Manufacturing Date
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             string Str_ProId1;
             // Each word contributes two characters with the low byte first and then the high byte,
             // which is the reverse of the wire order. For example, the bytes 0x31 then 0x32 give
             // the word 0x3132 and the text "21". Four words give an 8-character serial code.
             Str_ProId1 = Convert.ToChar(temp_data & 0XFF).ToString() + Convert.ToChar(temp_data >> 8).ToString();
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p + 2] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 3];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 3];
             string Str_ProID2;
             Str_ProID2 = Convert.ToChar(temp_data & 0XFF).ToString() + Convert.ToChar(temp_data >> 8).ToString();
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p + 4] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 5];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 5];
             string Str_ProID3;
             Str_ProID3 = Convert.ToChar(temp_data & 0XFF).ToString() + Convert.ToChar(temp_data >> 8).ToString();
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p + 6] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 7];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 7];
             string Str_ProID4;
             Str_ProID4 = Convert.ToChar(temp_data & 0XFF).ToString() + Convert.ToChar(temp_data >> 8).ToString();
             toolStripStatusLabel_SNCODE.Text = Str_ProId1 + Str_ProID2 + Str_ProID3 + Str_ProID4;
 
             //AFE Version
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p + 8] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 9];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 9];
 
             //PdsgMos Level
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p + 10] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 11];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 11];
 
             //Current Sample1 Level
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p + 12] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 13];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 13];
 
             //Current Sample2 Level
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p + 14] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 15];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 15];
 
             // The serial code, the AFE version, the PdsgMos level and the two current-sample
             // levels are read at fixed offsets from p without moving it. This single jump skips
@@ -274,7 +274,7 @@ namespace BMS_Unified
 
             //Protect Flag
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             // Bit i maps to one flag check box, starting from the least significant bit. Bit 14
             // has no check box, so it is ignored. Each listed box is set on both branches, so a
             // flag that clears on the board also clears on the form.
@@ -387,7 +387,7 @@ namespace BMS_Unified
 
             //SecIndiIE
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             for (int i = 0; i < 16; i++)
             {
                 if (((temp_data >> i) & 0x01) == 1)
@@ -497,7 +497,7 @@ namespace BMS_Unified
 
             //fault status
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             string Str_Fault = @"";
             UInt16 Fault_Flag;
             // Only bits 0..13 decide whether the fault text turns red, so bit 15 (Por) alone
@@ -515,7 +515,7 @@ namespace BMS_Unified
             // The same word is read again from the unchanged offset p. This is so the bit loop
             // starts from the full 16-bit value rather than the masked one.
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             // Each set fault bit checks its status box and appends one text line, in bit order.
             // Bit 15 only checks its box and adds no text. When no fault bit is set the fault text
             // becomes empty.
@@ -644,7 +644,7 @@ namespace BMS_Unified
 
             //status 3 detection flag
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             for (int i = 0; i < 16; i++)
             {
                 // This word is read from the most significant bit down: shifting left by i and
@@ -763,7 +763,7 @@ namespace BMS_Unified
 
             //status 3 detection enable
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             for (int i = 0; i < 16; i++)
             {
                 // The enable word uses the same reversed order as the flag word before it, so case
@@ -881,7 +881,7 @@ namespace BMS_Unified
 
             //AFEWorkStatus3
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             for (int i = 0; i < 16; i++)
             {
                 // The work status uses normal bit order from bit 0. Only bits 0-6 and bit 9 have
@@ -951,7 +951,7 @@ namespace BMS_Unified
 
             //AreSta
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             for (int i = 0; i < 16; i++)
             {
                 // Only bits 0, 1, 2, 4, 5 and 7 are shown. Bits 3, 6 and 8-15 are ignored.
@@ -1008,7 +1008,7 @@ namespace BMS_Unified
 
             //AreSel
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             for (int i = 0; i < 16; i++)
             {
                 // The enable bits use the same positions as the status word just above, so each IE
@@ -1066,7 +1066,7 @@ namespace BMS_Unified
 
             //NTCFaultFlag
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             // Bits 0-11 are in groups of four per sensor TS0, TS1 and TS2, in the order OTD, OTC,
             // UTC, UTD. Bits 12-15 are ignored.
             for (int i = 0; i < 16; i++)
@@ -1160,7 +1160,7 @@ namespace BMS_Unified
 
             //NTCFaultStatus
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             for (int i = 0; i < 16; i++)
             {
                 if (((temp_data >> i) & 0x01) == 1)
@@ -1252,7 +1252,7 @@ namespace BMS_Unified
 
             //AFEWorkStatus2:
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             for (int i = 0; i < 16; i++)
             {
                 // Bits 0-2 drive both a check box and a text box colored green for closed and red
@@ -1329,7 +1329,7 @@ namespace BMS_Unified
             p += 2;
 
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             // Bit i of this word is cell i + 2, so bit 0 is cell 2 and bit 15 is cell 17. Cell 1
             // comes in bit 0 of the next word. One set bit updates both the balance indicator and
             // the matching enable box.
@@ -1511,7 +1511,7 @@ namespace BMS_Unified
             p += 2;
 
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             // Only bit 0 of this word is used, and it holds the balance state of cell 1.
             if ((temp_data & 0x1) == 1)
             {
@@ -1528,7 +1528,7 @@ namespace BMS_Unified
             p += 2;
 
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             // Masking to bit 0 limits the index to 0 or 1 whatever the rest of the word holds.
             temp_data = (ushort)(temp_data & 0x1);
             if (temp_data <= comboBox_ADC2Enable.Items.Count)
@@ -1539,7 +1539,7 @@ namespace BMS_Unified
 
             //ADC2 ZERO RANGE
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             // A value outside the list falls back to index 8 instead of 0, so the combo must have
             // at least nine items.
             if (temp_data < comboBox_ADC2ZeroRange.Items.Count)
@@ -1553,12 +1553,12 @@ namespace BMS_Unified
             // The PdsgMos and current-sample-1 levels are read and then dropped. Current-sample-2
             // and the acquisition frequency are skipped without being read. All four still advance
             // p by two bytes each.
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             p += 2;
 
             //Current Sample1 Level
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             p += 2; 
 
             //Current Sample2 Level
@@ -1569,7 +1569,7 @@ namespace BMS_Unified
 
             //Cell balance speed (32mA)(50mA)(90mA)(180mA)
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             // The same bounds-check-then-default pattern is used for each selector below: a raw
             // value within the item list selects that index, and anything else falls back to index
             // 0. The selected index is the raw register value, so the combo item order must match
@@ -1582,7 +1582,7 @@ namespace BMS_Unified
 
             //CellsCount
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             // The raw code maps to a cell count of code + 2, with a floor of 3. For example, code
             // 2 gives 4 cells and code 15 gives 17 cells.
             switch (temp_data)
@@ -1645,7 +1645,7 @@ namespace BMS_Unified
 
             //NTCCount
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_NTCCount.Items.Count)
                 comboBox_NTCCount.SelectedIndex = temp_data;
             else
@@ -1654,7 +1654,7 @@ namespace BMS_Unified
 
             //dsgon_inchg
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_Dsgon_inchg.Items.Count)
                 comboBox_Dsgon_inchg.SelectedIndex = temp_data;
             else
@@ -1663,7 +1663,7 @@ namespace BMS_Unified
 
             //chgon_indsg
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_Chgon_indsg.Items.Count)
                 comboBox_Chgon_indsg.SelectedIndex = temp_data;
             else
@@ -1672,7 +1672,7 @@ namespace BMS_Unified
 
             //CO detection enable
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_Co_en.Items.Count)
                 comboBox_Co_en.SelectedIndex = temp_data;
             else
@@ -1681,7 +1681,7 @@ namespace BMS_Unified
 
             //ChgDrv_Crrt(OCD1, OCD2, SC protection disabled in charging)
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_ChgDrvCrrt.Items.Count)
                 comboBox_ChgDrvCrrt.SelectedIndex = temp_data;
             else
@@ -1690,7 +1690,7 @@ namespace BMS_Unified
 
             //Ts_Dly_Sel
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_TsDlySel.Items.Count)
                 comboBox_TsDlySel.SelectedIndex = temp_data;
             else
@@ -1699,7 +1699,7 @@ namespace BMS_Unified
 
             //accu crrt1
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             // The device sends this selector counted from 1, so raw n selects index n - 1. Both 0
             // and 1 select the first entry. Unlike the other selectors, this value is not checked
             // against the item count.
@@ -1711,7 +1711,7 @@ namespace BMS_Unified
 
             //accu voltage1
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_ADC1AccuVol.Items.Count)
                 comboBox_ADC1AccuVol.SelectedIndex = temp_data;
             else
@@ -1720,7 +1720,7 @@ namespace BMS_Unified
 
             //accu crrt2
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_ADC2AccuCrrt.Items.Count)
                 comboBox_ADC2AccuCrrt.SelectedIndex = temp_data;
             else
@@ -1729,7 +1729,7 @@ namespace BMS_Unified
 
             //ldch_md
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_LdchMd.Items.Count)
                 comboBox_LdchMd.SelectedIndex = temp_data;
             else
@@ -1738,7 +1738,7 @@ namespace BMS_Unified
 
             //indsg_th
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_indsgth.Items.Count)
                 comboBox_indsgth.SelectedIndex = temp_data;
             else
@@ -1747,7 +1747,7 @@ namespace BMS_Unified
 
             //slp_mode
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_sleepmode.Items.Count)
                 comboBox_sleepmode.SelectedIndex = temp_data;
             else
@@ -1756,7 +1756,7 @@ namespace BMS_Unified
 
             //bucko_crrt
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_BuckoutputVol.Items.Count)
                 comboBox_BuckoutputVol.SelectedIndex = temp_data;
             else
@@ -1765,7 +1765,7 @@ namespace BMS_Unified
 
             //IDLERange
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_IDLERange.Items.Count)
                 comboBox_IDLERange.SelectedIndex = temp_data;
             else
@@ -1774,7 +1774,7 @@ namespace BMS_Unified
 
             //ProOV
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             // This index is checked against 256 rather than against the item count.
             if (temp_data < 256)
                 comboBox_OVThreshold.SelectedIndex = temp_data;
@@ -1784,7 +1784,7 @@ namespace BMS_Unified
 
             //ProOVDly
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_OverChargeDelay.Items.Count)
                 comboBox_OverChargeDelay.SelectedIndex = temp_data;
             else
@@ -1793,7 +1793,7 @@ namespace BMS_Unified
 
             //RelOV
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_OVThresholdRelease.Items.Count)
                 comboBox_OVThresholdRelease.SelectedIndex = temp_data;
             else
@@ -1802,7 +1802,7 @@ namespace BMS_Unified
 
             //ProUV
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_UVThreshold.Items.Count)
                 comboBox_UVThreshold.SelectedIndex = temp_data;
             else
@@ -1811,7 +1811,7 @@ namespace BMS_Unified
 
            //ProUVDly
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_OverDischargeDelay.Items.Count)
                comboBox_OverDischargeDelay.SelectedIndex = temp_data;
            else
@@ -1820,7 +1820,7 @@ namespace BMS_Unified
 
             //RelUV
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_UVThresholdRelease.Items.Count)
                 comboBox_UVThresholdRelease.SelectedIndex = temp_data;
             else
@@ -1829,7 +1829,7 @@ namespace BMS_Unified
 
             //Pre_Chg_Volt
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_PreChgVol_Threshold.Items.Count)
                 comboBox_PreChgVol_Threshold.SelectedIndex = temp_data;
             else
@@ -1870,7 +1870,7 @@ namespace BMS_Unified
 
             //ProOCC
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_OCCThreshold.Items.Count)
                 comboBox_OCCThreshold.SelectedIndex = temp_data;
             else
@@ -1879,7 +1879,7 @@ namespace BMS_Unified
 
             //ProOCCDly
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_OCCDelay.Items.Count)
                 comboBox_OCCDelay.SelectedIndex = temp_data;
             else
@@ -1888,7 +1888,7 @@ namespace BMS_Unified
 
             //Pro_OCCRel_Mod
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_OCCReleaseMode.Items.Count)
                 comboBox_OCCReleaseMode.SelectedIndex = temp_data;
             else
@@ -1897,7 +1897,7 @@ namespace BMS_Unified
 
             //ProOCD1
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_OCD1Threshold.Items.Count)
                 comboBox_OCD1Threshold.SelectedIndex = temp_data;
             else
@@ -1906,7 +1906,7 @@ namespace BMS_Unified
 
             //ProOCD1Dly
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_OCD1Delay.Items.Count)
                 comboBox_OCD1Delay.SelectedIndex = temp_data;
             else
@@ -1915,7 +1915,7 @@ namespace BMS_Unified
 
             //ProOCD2
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_OCD2Threshold.Items.Count)
                 comboBox_OCD2Threshold.SelectedIndex = temp_data;
             else
@@ -1924,7 +1924,7 @@ namespace BMS_Unified
 
             //ProOCD2Dly
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_OCD2Delay.Items.Count)
                 comboBox_OCD2Delay.SelectedIndex = temp_data;
             else
@@ -1933,7 +1933,7 @@ namespace BMS_Unified
 
             //ProSC
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_SCThreshold.Items.Count)
                 comboBox_SCThreshold.SelectedIndex = temp_data;
             else
@@ -1942,7 +1942,7 @@ namespace BMS_Unified
 
             //ProSCDly
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_SCDelay.Items.Count)
                 comboBox_SCDelay.SelectedIndex = temp_data;
             else
@@ -1951,7 +1951,7 @@ namespace BMS_Unified
 
             //Pro_OCDRel_Mod
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_OCDReleaseMode.Items.Count)
                 comboBox_OCDReleaseMode.SelectedIndex = temp_data;
             else
@@ -1980,7 +1980,7 @@ namespace BMS_Unified
 
             //Prootc
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_OTCThreshold.Items.Count)
                 comboBox_OTCThreshold.SelectedIndex = temp_data;
             else
@@ -1989,7 +1989,7 @@ namespace BMS_Unified
 
             //ProOtd
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_OTDThreshold.Items.Count)
                 comboBox_OTDThreshold.SelectedIndex = temp_data;
             else
@@ -1998,7 +1998,7 @@ namespace BMS_Unified
 
             //Prootd_dly
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_OTDelay.Items.Count)
                 comboBox_OTDelay.SelectedIndex = temp_data;
             else
@@ -2007,7 +2007,7 @@ namespace BMS_Unified
 
             //Relotc
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_OTCThresholdRelease.Items.Count)
                 comboBox_OTCThresholdRelease.SelectedIndex = temp_data;
             else
@@ -2016,7 +2016,7 @@ namespace BMS_Unified
 
             //Relotd
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p+1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p+1];
             if (temp_data < comboBox_OTDThresholdRelease.Items.Count)
                 comboBox_OTDThresholdRelease.SelectedIndex = temp_data;
             else
@@ -2025,7 +2025,7 @@ namespace BMS_Unified
 
             //ProUTC
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_UTCThreshold.Items.Count)
                 comboBox_UTCThreshold.SelectedIndex = temp_data;
             else
@@ -2034,7 +2034,7 @@ namespace BMS_Unified
 
             //ProUTD
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_UTDThreshold.Items.Count)
                 comboBox_UTDThreshold.SelectedIndex = temp_data;
             else
@@ -2043,7 +2043,7 @@ namespace BMS_Unified
 
             //Prootc_dly
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_UTCDelay.Items.Count)
                 comboBox_UTCDelay.SelectedIndex = temp_data;
             else
@@ -2052,7 +2052,7 @@ namespace BMS_Unified
 
             //Relutc
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_UTCThresholdRelease.Items.Count)
                 comboBox_UTCThresholdRelease.SelectedIndex = temp_data;
             else
@@ -2061,7 +2061,7 @@ namespace BMS_Unified
 
             //Relutd
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_UTDThresholdRelease.Items.Count)
                 comboBox_UTDThresholdRelease.SelectedIndex = temp_data;
             else
@@ -2103,7 +2103,7 @@ namespace BMS_Unified
 
             //Starts balancing voltage
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             // The balance start voltage, the balance difference and the balance mode are the last
             // selector fields. The cell voltages follow directly after them.
             if (temp_data < comboBox_BalanceStartVoltage.Items.Count)
@@ -2114,7 +2114,7 @@ namespace BMS_Unified
 
             //Balance temperature compensation
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_BalanceDifferenceVoltage.Items.Count)
                 comboBox_BalanceDifferenceVoltage.SelectedIndex = temp_data;
             else
@@ -2123,7 +2123,7 @@ namespace BMS_Unified
 
             //Balanced mode
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             if (temp_data < comboBox_BalanceMode.Items.Count)
                 comboBox_BalanceMode.SelectedIndex = temp_data;
             else
@@ -2132,7 +2132,7 @@ namespace BMS_Unified
 
             //CellVol01
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             // Cells 1-17 are always all decoded and shown, even when CellsCount is smaller. Slots
             // beyond the real cells show whatever the frame contains there.
             textBox_Cell1V.Text = (temp_data * 0.1).ToString("F1") + "mV";
@@ -2145,7 +2145,7 @@ namespace BMS_Unified
 
             //CellVol02///
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             textBox_Cell2V.Text = (temp_data * 0.1).ToString("F1") + "mV";
             textBox_Cell2V.BackColor = Color.MediumSeaGreen;
             string Str_Cell2_Voltage;
@@ -2154,7 +2154,7 @@ namespace BMS_Unified
 
             //CellVol03///
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             textBox_Cell3V.BackColor = Color.MediumSeaGreen;
             textBox_Cell3V.Text = (temp_data * 0.1).ToString("F1") + "mV";
             string Str_Cell3_Voltage;
@@ -2163,7 +2163,7 @@ namespace BMS_Unified
 
             //CellVol04
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             textBox_Cell4V.BackColor = Color.MediumSeaGreen;
             textBox_Cell4V.Text = (temp_data * 0.1).ToString("F1") + "mV";
             string Str_Cell4_Voltage;
@@ -2172,7 +2172,7 @@ namespace BMS_Unified
 
             //CellVol05
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             textBox_Cell5V.BackColor = Color.MediumSeaGreen;
             textBox_Cell5V.Text = (temp_data * 0.1).ToString("F1") + "mV";
             string Str_Cell5_Voltage;
@@ -2181,7 +2181,7 @@ namespace BMS_Unified
 
             //CellVol06
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             textBox_Cell6V.BackColor = Color.MediumSeaGreen;
             textBox_Cell6V.Text = (temp_data * 0.1).ToString("F1") + "mV";
             string Str_Cell6_Voltage;
@@ -2190,7 +2190,7 @@ namespace BMS_Unified
 
             //CellVol07
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             textBox_Cell7V.BackColor = Color.MediumSeaGreen;
             textBox_Cell7V.Text = (temp_data * 0.1).ToString("F1") + "mV";
             string Str_Cell7_Voltage;
@@ -2199,7 +2199,7 @@ namespace BMS_Unified
 
             //CellVol08
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             textBox_Cell8V.BackColor = Color.MediumSeaGreen;
             textBox_Cell8V.Text = (temp_data * 0.1).ToString("F1") + "mV";
             string Str_Cell8_Voltage;
@@ -2208,7 +2208,7 @@ namespace BMS_Unified
 
             //CellVol09
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             textBox_Cell9V.BackColor = Color.MediumSeaGreen;
             textBox_Cell9V.Text = (temp_data * 0.1).ToString("F1") + "mV";
             string Str_Cell9_Voltage;
@@ -2217,7 +2217,7 @@ namespace BMS_Unified
 
             //CellVol10
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             textBox_Cell10V.Text = (temp_data * 0.1).ToString("F1") + "mV";
             textBox_Cell10V.BackColor = Color.MediumSeaGreen;
             string Str_Cell10_Voltage;
@@ -2226,7 +2226,7 @@ namespace BMS_Unified
 
             //CellVol11
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             textBox_Cell11V.Text = (temp_data * 0.1).ToString("F1") + "mV";
             textBox_Cell11V.BackColor = Color.MediumSeaGreen;
             string Str_Cell11_Voltage;
@@ -2235,7 +2235,7 @@ namespace BMS_Unified
 
             //CellVol12
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             textBox_Cell12V.Text = (temp_data * 0.1).ToString("F1") + "mV";
             textBox_Cell12V.BackColor = Color.MediumSeaGreen;
             string Str_Cell12_Voltage;
@@ -2244,7 +2244,7 @@ namespace BMS_Unified
 
             //CellVol13
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             textBox_Cell13V.Text = (temp_data * 0.1).ToString("F1") + "mV";
             textBox_Cell13V.BackColor = Color.MediumSeaGreen;
             string Str_Cell13_Voltage;
@@ -2253,7 +2253,7 @@ namespace BMS_Unified
 
             //CellVol14
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             textBox_Cell14V.Text = (temp_data * 0.1).ToString("F1") + "mV";
             textBox_Cell14V.BackColor = Color.MediumSeaGreen;
             string Str_Cell14_Voltage;
@@ -2262,7 +2262,7 @@ namespace BMS_Unified
 
             //CellVol15
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             textBox_Cell15V.Text = (temp_data * 0.1).ToString("F1") + "mV";
             textBox_Cell15V.BackColor = Color.MediumSeaGreen;
             string Str_Cell15_Voltage;
@@ -2271,7 +2271,7 @@ namespace BMS_Unified
 
             //CellVol16
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             textBox_Cell16V.Text = (temp_data * 0.1).ToString("F1") + "mV";
             textBox_Cell16V.BackColor = Color.MediumSeaGreen;
             string Str_Cell16_Voltage;
@@ -2280,7 +2280,7 @@ namespace BMS_Unified
 
             //CellVol17
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             textBox_Cell17V.Text = (temp_data * 0.1).ToString("F1") + "mV";
             textBox_Cell17V.BackColor = Color.MediumSeaGreen;
             string Str_Cell17_Voltage;
@@ -2289,7 +2289,7 @@ namespace BMS_Unified
 
             //CellT01
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             string CellT01Str;
             // Cell temperatures are signed tenths of a degree, so 0x00FA shows as 25.0 and 0xFFEC
             // as -2.0.
@@ -2300,7 +2300,7 @@ namespace BMS_Unified
 
             //CellT02
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             string CellT02Str;
             CellT02Str = ((float)(Int16)temp_data * 0.1).ToString("F1");
             textBox_CellT2.Text = CellT02Str + "℃";
@@ -2309,7 +2309,7 @@ namespace BMS_Unified
 
             //CellT03
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             string CellT03Str;
             CellT03Str = ((float)(Int16)temp_data * 0.1).ToString("F1");
             textBox_CellT3.Text = CellT03Str + "℃";
@@ -2349,7 +2349,7 @@ namespace BMS_Unified
 
             //AFEReadByte0x217
             temp_data = (ushort)(bmsData.UI_PackInfoBuffer[p] << 8);
-            temp_data |= (ushort)bmsData.UI_PackInfoBuffer[p + 1];
+            temp_data |= bmsData.UI_PackInfoBuffer[p + 1];
             // The offset is a signed 16-bit value. For example, 0xFFF6 becomes -10 both in bmsData
             // and on screen.
             bmsData.Crrt2CalOffset = (Int16)temp_data;
