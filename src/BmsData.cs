@@ -23,7 +23,7 @@ namespace BMS_Unified
 
         public byte HostPollingFunctionCode = 0x03;        // 读保持寄存器
         public byte HostSettingFunctionCode = 0x10;        // 写多个寄存器
-        public byte HostPollingDataLength = 0;              // TxBuf 中待发送的帧长度
+        public byte HostPollingDataLength = 0;             // TxBuf 中待发送的帧长度
         public byte BMS_Addr = 0x0F;
 
         // 最近一次请求的范围，应答按它来解析
