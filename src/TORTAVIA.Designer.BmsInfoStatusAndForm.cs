@@ -936,7 +936,7 @@ namespace BMS_Unified
             this._hlProgressBar1.Size = new System.Drawing.Size(126, 54);
             this._hlProgressBar1.TabIndex = 149;
             // 
-            // BatteryProtectionForm
+            // TORTAVIA
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

@@ -82,7 +82,7 @@ class Board:
         self.seed_afe()
 
     def seed_afe(self):
-        """AFE 数据块 0x0000：布局见 TORTAVIA.10.cs PollingInfoToUI。"""
+        """AFE 数据块 0x0000：布局见 TORTAVIA.AfeInfoDisplay.cs PollingInfoToUI。"""
         cur = self.current & 0xFFFFFFFF
         lo, hi = min(self.cells), max(self.cells)
         afe = [0] * 118
